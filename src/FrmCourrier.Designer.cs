@@ -1,0 +1,191 @@
+namespace ValvoTo
+{
+    partial class FrmCourrier
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCourrier));
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.TSBSend = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.TSBClose = new System.Windows.Forms.ToolStripButton();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.TLPListMail = new System.Windows.Forms.TableLayoutPanel();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.TBTitle = new System.Windows.Forms.TextBox();
+            this.TBDetail = new System.Windows.Forms.RichTextBox();
+            this.toolStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.BackColor = System.Drawing.Color.White;
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSBSend,
+            this.toolStripSeparator1,
+            this.TSBClose});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(1234, 38);
+            this.toolStrip1.TabIndex = 8;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // TSBSend
+            // 
+            this.TSBSend.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TSBSend.Image = ((System.Drawing.Image)(resources.GetObject("TSBSend.Image")));
+            this.TSBSend.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TSBSend.Name = "TSBSend";
+            this.TSBSend.Size = new System.Drawing.Size(64, 35);
+            this.TSBSend.Text = "Imprimer";
+            this.TSBSend.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.TSBSend.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+            this.TSBSend.Click += new System.EventHandler(this.TSBSend_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 38);
+            // 
+            // TSBClose
+            // 
+            this.TSBClose.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TSBClose.Image = ((System.Drawing.Image)(resources.GetObject("TSBClose.Image")));
+            this.TSBClose.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TSBClose.Name = "TSBClose";
+            this.TSBClose.Size = new System.Drawing.Size(52, 35);
+            this.TSBClose.Text = "Fermer";
+            this.TSBClose.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.TSBClose.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+            this.TSBClose.Click += new System.EventHandler(this.TSBClose_Click);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Location = new System.Drawing.Point(0, 38);
+            this.splitContainer1.Name = "splitContainer1";
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.TLPListMail);
+            // 
+            // splitContainer1.Panel2
+            // 
+            this.splitContainer1.Panel2.Controls.Add(this.label2);
+            this.splitContainer1.Panel2.Controls.Add(this.label1);
+            this.splitContainer1.Panel2.Controls.Add(this.TBTitle);
+            this.splitContainer1.Panel2.Controls.Add(this.TBDetail);
+            this.splitContainer1.Size = new System.Drawing.Size(1234, 561);
+            this.splitContainer1.SplitterDistance = 649;
+            this.splitContainer1.TabIndex = 10;
+            // 
+            // TLPListMail
+            // 
+            this.TLPListMail.AutoSize = true;
+            this.TLPListMail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.TLPListMail.ColumnCount = 2;
+            this.TLPListMail.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.TLPListMail.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.TLPListMail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TLPListMail.Location = new System.Drawing.Point(0, 0);
+            this.TLPListMail.Name = "TLPListMail";
+            this.TLPListMail.RowCount = 10;
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.TLPListMail.Size = new System.Drawing.Size(649, 561);
+            this.TLPListMail.TabIndex = 0;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(2, 53);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(37, 13);
+            this.label2.TabIndex = 11;
+            this.label2.Text = "Corps:";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(2, 0);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(34, 13);
+            this.label1.TabIndex = 10;
+            this.label1.Text = "Titre :";
+            // 
+            // TBTitle
+            // 
+            this.TBTitle.Location = new System.Drawing.Point(2, 16);
+            this.TBTitle.Name = "TBTitle";
+            this.TBTitle.Size = new System.Drawing.Size(570, 20);
+            this.TBTitle.TabIndex = 9;
+            // 
+            // TBDetail
+            // 
+            this.TBDetail.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.TBDetail.Location = new System.Drawing.Point(0, 56);
+            this.TBDetail.Name = "TBDetail";
+            this.TBDetail.Size = new System.Drawing.Size(581, 505);
+            this.TBDetail.TabIndex = 8;
+            this.TBDetail.Text = "";
+            // 
+            // FrmCourrier
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1234, 599);
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.toolStrip1);
+            this.Name = "FrmCourrier";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Text = "Courriers";
+            this.Load += new System.EventHandler(this.FrmCourrier_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.Panel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton TSBSend;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton TSBClose;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.TableLayoutPanel TLPListMail;
+        private System.Windows.Forms.RichTextBox TBDetail;
+        private System.Windows.Forms.TextBox TBTitle;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+    }
+}
