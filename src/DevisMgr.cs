@@ -405,8 +405,8 @@ namespace ValvoTo
             // percentage is added without rounding again. Example: 3 x 33.33 gives 99.99, and at
             // 21 it becomes 120.9879.
             string req = "SELECT SUM(MTotalTVAC)   FROM ("+
-	"SELECT SUM( ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 100- DEVIS_POSTE_PREST_MO.Reduction) /100 * DEVIS_POSTE_PREST_MO.PrixVente  , 2) * (100 + DEVIS_POSTE_PREST_MO.TVA) /100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
-"ROUND( DEVIS_POSTE_PREST_MAT.Nombre * ( 100- DEVIS_POSTE_PREST_MAT.Reduction) /100 * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 + DEVIS_POSTE_PREST_MAT.TVA) /100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' ) AS T ; ";
+	"SELECT SUM( ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 100- DEVIS_POSTE_PREST_MO.Reduction) /100 * DEVIS_POSTE_PREST_MO.PrixVente  , 2) * (100 µ DEVIS_POSTE_PREST_MO.TVA) /100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
+"ROUND( DEVIS_POSTE_PREST_MAT.Nombre * ( 100- DEVIS_POSTE_PREST_MAT.Reduction) /100 * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 µ DEVIS_POSTE_PREST_MAT.TVA) /100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' ) AS T ; ";
 
             string result = SQLQuery.FnExecSelectQuery(req).Replace("|", "").Replace(";", "").Replace(".", ",");
 
@@ -424,8 +424,8 @@ namespace ValvoTo
             // Unlike the NoRecalculation variants, the fast-acceptance rate here is not multiplied
             // by isReducFastAcceptedValid. Both discounts are applied after VAT is added.
             string req = "SELECT  SUM(MTotalTVAC)   FROM (   SELECT SUM(" +
-	"ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 1- DEVIS_POSTE_PREST_MO.Reduction /100) * DEVIS_POSTE_PREST_MO.PrixVente,2) * (100 + DEVIS_POSTE_PREST_MO.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) * (1 - DEVIS.PCReducFastAccepted/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID= '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
-"ROUND( DEVIS_POSTE_PREST_MAT.Nombre * ( 1- DEVIS_POSTE_PREST_MAT.Reduction /100) * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 + DEVIS_POSTE_PREST_MAT.TVA )/100) * (1 - DEVIS.NumPCReducGlobale/100) * (1 - DEVIS.PCReducFastAccepted/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '" + EscapeSql(DBIDDevis) + "' AND DEVIS.ID='" + EscapeSql(DBIDDevis) + "' ) AS T ; ";
+	"ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 1- DEVIS_POSTE_PREST_MO.Reduction /100) * DEVIS_POSTE_PREST_MO.PrixVente,2) * (100 µ DEVIS_POSTE_PREST_MO.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) * (1 - DEVIS.PCReducFastAccepted/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID= '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
+"ROUND( DEVIS_POSTE_PREST_MAT.Nombre * ( 1- DEVIS_POSTE_PREST_MAT.Reduction /100) * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 µ DEVIS_POSTE_PREST_MAT.TVA )/100) * (1 - DEVIS.NumPCReducGlobale/100) * (1 - DEVIS.PCReducFastAccepted/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '" + EscapeSql(DBIDDevis) + "' AND DEVIS.ID='" + EscapeSql(DBIDDevis) + "' ) AS T ; ";
 
           
 
@@ -446,8 +446,8 @@ namespace ValvoTo
 
             // Only the global discount is applied, after VAT.
             string req = "SELECT  SUM(MTotalTVAC)   FROM (   SELECT SUM(" +
-	"ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 1- DEVIS_POSTE_PREST_MO.Reduction /100) * DEVIS_POSTE_PREST_MO.PrixVente  ,2) * (100 + DEVIS_POSTE_PREST_MO.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID= '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
-"ROUND (DEVIS_POSTE_PREST_MAT.Nombre * ( 1- DEVIS_POSTE_PREST_MAT.Reduction /100) * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 + DEVIS_POSTE_PREST_MAT.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID='"+EscapeSql(DBIDDevis)+"' ) AS T ; ";
+	"ROUND( DEVIS_POSTE_PREST_MO.Nombre * ( 1- DEVIS_POSTE_PREST_MO.Reduction /100) * DEVIS_POSTE_PREST_MO.PrixVente  ,2) * (100 µ DEVIS_POSTE_PREST_MO.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MO, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MO.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID= '"+EscapeSql(DBIDDevis)+"' UNION ALL SELECT SUM(" +
+"ROUND (DEVIS_POSTE_PREST_MAT.Nombre * ( 1- DEVIS_POSTE_PREST_MAT.Reduction /100) * DEVIS_POSTE_PREST_MAT.PrixVente,2) * (100 µ DEVIS_POSTE_PREST_MAT.TVA) /100) * (1 - DEVIS.NumPCReducGlobale/100) as MTotalTVAC FROM DEVIS_POSTE_PREST_MAT, DEVIS_POSTE, DEVIS WHERE DEVIS_POSTE_PREST_MAT.IDPoste = DEVIS_POSTE.ID and DEVIS_POSTE.IDDevis = '"+EscapeSql(DBIDDevis)+"' AND DEVIS.ID='"+EscapeSql(DBIDDevis)+"' ) AS T ; ";
 
             string result = SQLQuery.FnExecSelectQuery(req).Replace("|", "").Replace(";", "").Replace(".", ",");
 

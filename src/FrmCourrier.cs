@@ -1,10 +1,8 @@
-using myV23;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Xceed.Words.NET;
 
 namespace ValvoTo
 {

@@ -1,4 +1,3 @@
-using ValvoTo.tools.Controls;
 
 namespace ValvoTo
 {

@@ -1,11 +1,3 @@
-using ValvoTo.Generator.Devis;
-using ValvoTo.tools;
-using ValvoTo.tools.Applications;
-using ValvoTo.tools.classToDB;
-using ValvoTo.tools.Controls;
-using ValvoTo.tools.docx;
-using ValvoTo.tools.pdf;
-using ValvoTo.tools.Threads;
 using System;
 using System.Data;
 using System.Diagnostics;

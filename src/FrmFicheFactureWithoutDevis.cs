@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Office.Interop.Word;
+using Application = System.Windows.Forms.Application;
 
 
 namespace ValvoTo

@@ -1,4 +1,3 @@
-using ValvoTo.App_Scripts;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using ValvoTo.Common;
 using System.Diagnostics;
 
 namespace ValvoTo
