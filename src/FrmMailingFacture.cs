@@ -48,6 +48,8 @@ namespace ValvoTo
                 CKBList[n].Text = SQLQuery.FnExecSelectQuery(getClientsQuery, 0).Replace("|", "  ").Replace(";", "");
                 CKBList[n].Checked = true;
                 CKBList[n].BackColor = Color.White;
+                // Le texte tient sur plusieurs lignes (client, adresse, facture).
+                CKBList[n].AutoSize = true;
                 BTList[n] = new myButton();
                 BTList[n].Text = "Afficher la Facture";
                 BTList[n].filePath = docxMgr.generateDocxForFacture(FactureGenerator.getFacture(listing[n]), false, true);
