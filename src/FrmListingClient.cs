@@ -28,41 +28,16 @@ namespace ValvoTo
 
         private void FnInitializeSearchPanel()
         {
-            int compt = 0;
+            FnAddSearchField(0, "Nom Client", "CLIENT.Nom");
+            FnAddSearchField(1, "Prénom Client", "CLIENT.Prenom");
+            FnAddSearchField(2, "Localité", "CLIENT.AdrFactLoc");
+        }
 
+        private void FnAddSearchField(int compt, string texte, string DBColumnName)
+        {
             LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Nom Client";
-            LBLData[compt].DBColumnName = "CLIENT.Nom";
-            TLPData.Controls.Add(LBLData[compt]);
-
-            TBData[compt] = new myTextBox(compt);
-            TBData[compt].KeyPress += new KeyPressEventHandler(FrmListing_KeyPress);
-            TBData[compt].Leave += new EventHandler(TBData_Leave);
-            TLPData.Controls.Add(TBData[compt]);
-
-            TBData[compt].Dock = DockStyle.Fill;
-            LBLData[compt].Dock = DockStyle.Fill;
-
-
-            compt = 1;
-            LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Prénom Client";
-            LBLData[compt].DBColumnName = "CLIENT.Prenom";
-            TLPData.Controls.Add(LBLData[compt]);
-
-            TBData[compt] = new myTextBox(compt);
-            TBData[compt].KeyPress += new KeyPressEventHandler(FrmListing_KeyPress);
-            TBData[compt].Leave += new EventHandler(TBData_Leave);
-            TLPData.Controls.Add(TBData[compt]);
-
-            TBData[compt].Dock = DockStyle.Fill;
-            LBLData[compt].Dock = DockStyle.Fill;
-
-
-            compt = 2;
-            LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Localité";
-            LBLData[compt].DBColumnName = "CLIENT.AdrFactLoc";
+            LBLData[compt].Text = texte;
+            LBLData[compt].DBColumnName = DBColumnName;
             TLPData.Controls.Add(LBLData[compt]);
 
             TBData[compt] = new myTextBox(compt);

@@ -29,41 +29,16 @@ namespace ValvoTo
 
         private void FnInitializeSearchPanel()
         {
-            int compt = 0;
+            FnAddSearchField(0, "Nom Fournisseur", "FOURNISSEUR.Nom");
+            FnAddSearchField(1, "Nom Société", "FOURNISSEUR.NomSociete");
+            FnAddSearchField(2, "Localité", "FOURNISSEUR.AdrFactLoc");
+        }
 
+        private void FnAddSearchField(int compt, string texte, string DBColumnName)
+        {
             LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Nom Fournisseur";
-            LBLData[compt].DBColumnName = "FOURNISSEUR.Nom";
-            TLPData.Controls.Add(LBLData[compt]);
-
-            TBData[compt] = new myTextBox(compt);
-            TBData[compt].KeyPress += new KeyPressEventHandler(FrmListing_KeyPress);
-            TBData[compt].Leave += new EventHandler(TBData_Leave);
-            TLPData.Controls.Add(TBData[compt]);
-
-            TBData[compt].Dock = DockStyle.Fill;
-            LBLData[compt].Dock = DockStyle.Fill;
-
-
-            compt = 1;
-            LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Nom Société";
-            LBLData[compt].DBColumnName = "FOURNISSEUR.NomSociete";
-            TLPData.Controls.Add(LBLData[compt]);
-
-            TBData[compt] = new myTextBox(compt);
-            TBData[compt].KeyPress += new KeyPressEventHandler(FrmListing_KeyPress);
-            TBData[compt].Leave += new EventHandler(TBData_Leave);
-            TLPData.Controls.Add(TBData[compt]);
-
-            TBData[compt].Dock = DockStyle.Fill;
-            LBLData[compt].Dock = DockStyle.Fill;
-
-
-            compt = 2;
-            LBLData[compt] = new myLabel();
-            LBLData[compt].Text = "Localité";
-            LBLData[compt].DBColumnName = "FOURNISSEUR.AdrFactLoc";
+            LBLData[compt].Text = texte;
+            LBLData[compt].DBColumnName = DBColumnName;
             TLPData.Controls.Add(LBLData[compt]);
 
             TBData[compt] = new myTextBox(compt);
