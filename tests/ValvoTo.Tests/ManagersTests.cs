@@ -136,7 +136,9 @@ namespace ValvoTo.Tests
         public void LesRappelsDeFactureATrouverPourLesNotifications()
         {
             string client = Client("Rappel facture");
-            string sql = "INSERT INTO FACTURE (IDClient, Paye, DateEcheance) VALUES (@c, @paye, @echeance)";
+            // Une facture a sa date de facturation, et une facture payée sa date de paiement
+            string sql = "INSERT INTO FACTURE (IDClient, Paye, DateFacturation, DateEcheance, DatePaiement) " +
+                "VALUES (@c, @paye, DATE_SUB(@echeance, INTERVAL 30 DAY), @echeance, IF(@paye = 1, @echeance, NULL))";
             string enRetard = Base.Exec(sql, "@c", client, "@paye", 0, "@echeance", Aujourdhui.AddDays(-3)).ToString();
             string pasEchue = Base.Exec(sql, "@c", client, "@paye", 0, "@echeance", Aujourdhui.AddDays(10)).ToString();
             string payee = Base.Exec(sql, "@c", client, "@paye", 1, "@echeance", Aujourdhui.AddDays(-3)).ToString();
