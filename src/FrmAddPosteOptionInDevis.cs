@@ -114,8 +114,9 @@ namespace ValvoTo
         private bool FnSave()
         {
             string table = FnGetTable();
-            string libelle = SqlText.Escape(TBLibelle.Text);
-            string description = SqlText.Escape(TBDescription.Text);
+            // le corps du POST n'est pas encodé: les caractères qui casseraient la requête sont retirés
+            string libelle = SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(TBLibelle.Text));
+            string description = SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(TBDescription.Text));
             int show = myBoolParser.Parse(CKBShowDescriptionFacture.Checked);
 
             if (DBIDPosteOption == "")

@@ -196,6 +196,7 @@ namespace ValvoTo
 
         private void ClearDevisView()
         {
+            TLPDevisPostesOptions.SuspendLayout(); // TableLayoutPanel de Mono : pas de mise en page à chaque retrait (ArgumentException)
             while (TLPDevisPostesOptions.Controls.Count > 4)
             {
                 foreach (Control c in TLPDevisPostesOptions.Controls)
@@ -204,6 +205,7 @@ namespace ValvoTo
                         c.Dispose();
                 }
             }
+            TLPDevisPostesOptions.ResumeLayout();
         }
 
         private void BTModifPosteDescription_Click(object sender, EventArgs e)

@@ -410,6 +410,7 @@ namespace ValvoTo
             string txtReplace = DBposte;
             string charSep = ";";
             int maxPoste = (txtReplace.Length - DBposte.Replace(charSep, "").Length) / charSep.Length;
+            TLPFacturePostesOptions.RowCount = Math.Max(2, 1 + 3 * maxPoste); // TableLayoutPanel de Mono : les lignes à remplir (en-tête + 3 par poste), sinon ArgumentException quand un contrôle sur plusieurs colonnes déborde de la dernière
             for (int iPoste = 0; iPoste < maxPoste; iPoste++)
             {
                 /* liste toute les prestations d'un poste et affiche les infos nécessaires */

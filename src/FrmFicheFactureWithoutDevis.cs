@@ -186,6 +186,7 @@ namespace ValvoTo
 
         private void ClearDevisView()
         {
+            TLPDevisPostesOptions.SuspendLayout(); // TableLayoutPanel de Mono : pas de mise en page à chaque retrait (ArgumentException)
             while (TLPDevisPostesOptions.Controls.Count > 4)
             {
                 foreach (Control c in TLPDevisPostesOptions.Controls)
@@ -196,6 +197,7 @@ namespace ValvoTo
                     }
                 }
             };
+            TLPDevisPostesOptions.ResumeLayout();
         }
 
         private decimal FnReFillDGVforPosteOption(string postID, string typePO, DataGridView dgv)
