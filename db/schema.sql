@@ -220,7 +220,7 @@ CREATE TABLE DEVIS (
   CanHaveReducFastAccepted TINYINT NOT NULL DEFAULT 0,
   PCReducFastAccepted DECIMAL(5,2) NOT NULL DEFAULT 0,
   isReducFastAcceptedValid TINYINT NOT NULL DEFAULT 0,
-  DateForReducFast DATE DEFAULT NULL,
+  DateForReducFast DATE DEFAULT (CURRENT_DATE), -- relu par DevisGenerator (yyyy-MM-dd) ; absent de l'INSERT du devis caché (Z-) de FrmFicheFactureWithoutDevis
   Active TINYINT NOT NULL DEFAULT 1,            -- absent des INSERT
   DateRappelMailSent01 DATE DEFAULT NULL,       -- NULL : rappel pas encore envoyé (RappelsMgr)
   DateRappelMailSent02 DATE DEFAULT NULL,

@@ -127,7 +127,7 @@ namespace ValvoTo
                 if (isOption)
                     query = "INSERT INTO `DEVIS_OPTION` (`IDDevis`, `Libelle`, `Description`, `DescriptionDevis`, `PosteOptionOrdre`) VALUES ('" + SqlText.Escape(DBIDDevis) + "', '" + libelle + "', '', '" + description + "', '" + ordre + "') ;";
                 else
-                    query = "INSERT INTO `DEVIS_POSTE` (`IDDevis`, `Libelle`, `Description`, `DescriptionDevis`, `DescriptionFacture`, `ShowDescriptionFacture`, `PosteOptionOrdre`) VALUES ('" + SqlText.Escape(DBIDDevis) + "', '" + libelle + "', '', '" + description + "', '', '" + show + "', '" + ordre + "') ;";
+                    query = "INSERT INTO `DEVIS_POSTE` (`IDDevis`, `Libelle`, `Description`, `DescriptionDevis`, `DescriptionFacture`, `ShowDescriptionFacture`, `PosteOptionOrdre`) VALUES ('" + SqlText.Escape(DBIDDevis) + "', '" + libelle + "', '', '" + description + "', '" + description + "', '" + show + "', '" + ordre + "') ;";
 
                 return SQLQuery.FnExecInsertQuery(query);
             }
@@ -135,6 +135,8 @@ namespace ValvoTo
             string update = "UPDATE `" + table + "` SET ";
             if (isPosteDevis) update += "`Libelle` = '" + libelle + "', ";
             update += "`" + FnGetColDescription() + "` = '" + description + "'";
+            // la description de facture d'un poste de devis suit celle du devis (recopiée dans la facture)
+            if (isPosteDevis && !isOption) update += ", `DescriptionFacture` = '" + description + "'";
             if (!isOption) update += ", `ShowDescriptionFacture` = '" + show + "'";
             update += " WHERE `" + table + "`.`ID` = '" + SqlText.Escape(DBIDPosteOption) + "' ;";
 

@@ -767,7 +767,8 @@ namespace ValvoTo
                 CBChantier.Items.Add(new myCBItem(valueForLabel.Split('|')[1] + " " + valueForLabel.Split('|')[2] + ", " + valueForLabel.Split('|')[3] + " " + valueForLabel.Split('|')[4], valueForLabel.Split('|')[0], myBoolParser.Parse(valueForLabel.Split('|')[5])));
             }
 
-            if (CBChantier.Items.Count > 1) CBChantier.SelectedIndex = 1;
+            // au chargement, CBChantier_SelectedIndexChanged n'est pas encore attaché : l'ID du chantier choisi est noté ici
+            if (CBChantier.Items.Count > 1) { CBChantier.SelectedIndex = 1; DBIDChantier = ((myCBItem)CBChantier.SelectedItem).getID(); }
         }
 
         private string FnLoadDevisInfo()

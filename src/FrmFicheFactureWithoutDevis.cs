@@ -1200,6 +1200,8 @@ namespace ValvoTo
             if (CBChantier.Items.Count > 1)
             {
                 CBChantier.SelectedIndex = 1;
+                // au chargement, CBChantier_SelectedIndexChanged n'est pas encore attaché : l'ID du chantier choisi est noté ici
+                DBIDChantier = ((myCBItem)CBChantier.SelectedItem).getID();
             }
         }
 

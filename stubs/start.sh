@@ -1,17 +1,25 @@
 #!/usr/bin/env bash
-# À sourcer (". stubs/start.sh") : démarre les remplaçants (serveur SQL et base neuve, FTP, SMTP ;
-# un écran Xvfb :99 s'il n'y a pas d'écran) et règle l'environnement du programme sous Mono.
+# À sourcer (". stubs/start.sh") : démarre les remplaçants (serveur SQL et sa base, FTP, SMTP ; un écran
+# Xvfb :99 avec le gestionnaire de fenêtres openbox s'il n'y a pas d'écran), l'imprimante PDF de CUPS
+# (file "PDF", cups-pdf, par défaut), et règle l'environnement du programme sous Mono.
 # Ce qu'il démarre s'arrête avec valvoto_stop (les fichiers /tmp/valvoto-*.pid qu'il a créés).
 top=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
-avant=$(ls /tmp/valvoto-*.pid 2>/dev/null)
+avant=" $(cat /tmp/valvoto-*.pid 2>/dev/null | tr '\n' ' ')"
 valvoto_pids=()
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 & valvoto_pids+=($!)
+  Xvfb :99 -screen 0 1920x1200x24 >/dev/null 2>&1 & valvoto_pids+=($!)
   export DISPLAY=:99
+  for _ in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
+  openbox >/dev/null 2>&1 & valvoto_pids+=($!)
+fi
+lpstat -r >/dev/null 2>&1 || service cups start >/dev/null
+for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
+if ! lpstat -p PDF >/dev/null 2>&1; then
+  lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF
 fi
 bash "$top/stubs/server/start.sh" && bash "$top/stubs/ftp/start.sh" && bash "$top/stubs/smtp/start.sh" || return 1
 for p in /tmp/valvoto-*.pid; do
-  case "$avant" in *"$p"*) ;; *) valvoto_pids+=("$(cat "$p")"); rm -f "$p" ;; esac
+  case "$avant" in *" $(cat "$p") "*) ;; *) valvoto_pids+=("$(cat "$p")"); rm -f "$p" ;; esac
 done
 valvoto_stop() { kill "${valvoto_pids[@]}" 2>/dev/null; }
 export MONO_IOMAP=all LANG=fr_BE.UTF-8 PATH="$top/stubs/bin:$PATH"

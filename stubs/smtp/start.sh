@@ -4,7 +4,7 @@
 # dirigé vers 127.0.0.1 par /etc/hosts, le certificat du remplaçant (créé une fois, pour ce nom)
 # est ajouté aux certificats de confiance de Mono de l'utilisateur (~/.config/.mono/new-certs/Trust), et les
 # messages arrivent en .eml dans VALVOTO_MAIL_DIR (/tmp/valvoto/mail).
-# Démarre en arrière-plan ; pid dans /tmp/valvoto-smtp.pid. À lancer en root (port 587, /etc/hosts).
+# Démarre en arrière-plan (sauf s'il tourne déjà) ; pid dans /tmp/valvoto-smtp.pid. À lancer en root (port 587, /etc/hosts).
 set -eu
 hote=SSL0.OVH.NET
 dir="${VALVOTO_MAIL_DIR:-/tmp/valvoto/mail}"
@@ -19,6 +19,7 @@ fi
 confiance="$HOME/.config/.mono/new-certs/Trust"
 mkdir -p "$confiance"
 cp "$cert/cert.pem" "$confiance/$(openssl x509 -in "$cert/cert.pem" -noout -subject_hash).0"
+(exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && exit 0
 /usr/bin/python3 "$(dirname "$0")/smtpd.py" "$dir" "$cert/cert.pem" "$cert/key.pem" 587 >/tmp/valvoto-smtp.log 2>&1 &
 echo $! > /tmp/valvoto-smtp.pid
 for i in $(seq 50); do

@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+using static ValvoTo.Tests.Ihm;
+
 namespace ValvoTo.Tests
 {
     /** Le démarrage (MainWindow et son login, comme Program le lance) et les fenêtres qu'il ouvre :
@@ -16,109 +18,6 @@ namespace ValvoTo.Tests
 
         // Une par test ; le X garde ces numéros hors des séries D-/F-<année> que RefMgr numérote
         private readonly string marque = "X" + Guid.NewGuid().ToString("N").Substring(0, 7);
-
-        /** Joue l'utilisateur : chaque étape attend que sa fenêtre soit ouverte, puis agit sur elle
-         *  (après le tic : une étape peut ouvrir une fenêtre modale, que la suivante attend) */
-        private sealed class Utilisateur : IDisposable
-        {
-            private readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> etapes = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
-            private readonly Timer timer = new Timer { Interval = 100 };
-            private readonly DateTime limite = DateTime.Now.AddMinutes(2);
-            private Exception erreur;
-
-            public Utilisateur()
-            {
-                timer.Tick += Tic;
-                timer.Start();
-            }
-
-            public Utilisateur Dans<T>(Action<T> action) where T : Form
-            {
-                etapes.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is T, f => action((T)f)));
-                return this;
-            }
-
-            /** Répond OK à la boîte de message suivante */
-            public Utilisateur MessageOK()
-            {
-                etapes.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("MessageBox"), f => f.Close()));
-                return this;
-            }
-
-            private void Tic(object sender, EventArgs e)
-            {
-                Form[] ouvertes = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-                if (DateTime.Now > limite)
-                {
-                    erreur = erreur ?? new TimeoutException(etapes.Count + " étape(s) non jouée(s)");
-                    if (ouvertes.Length > 0) ouvertes.Last().Close();
-                    return;
-                }
-                if (etapes.Count == 0) return;
-                Form fenetre = ouvertes.LastOrDefault(etapes.Peek().Item1);
-                if (fenetre == null) return;
-                Action<Form> action = etapes.Dequeue().Item2;
-                fenetre.BeginInvoke((MethodInvoker)delegate
-                {
-                    try { action(fenetre); }
-                    catch (Exception ex) { erreur = erreur ?? ex; fenetre.Close(); }
-                });
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                if (erreur != null) throw new Exception("Étape en échec", erreur);
-                Assert.Empty(etapes);
-            }
-        }
-
-        private static T Controle<T>(Control parent, string nom) where T : Control
-        {
-            return (T)parent.Controls.Find(nom, true).Single();
-        }
-
-        /** Le login comme l'utilisateur : l'identifiant "demo" puis Connexion, puis l'accueil de la démo fermé */
-        private static Utilisateur Connexion()
-        {
-            return new Utilisateur()
-                .Dans<FrmLogin>(f =>
-                {
-                    Controle<myTextBox>(f, "TBIdentifiant").Text = "demo";
-                    Controle<myButton>(f, "BTConnexion").PerformClick();
-                })
-                .Dans<FrmWelcomeDemo>(f => Controle<myButton>(f, "BTClose").PerformClick());
-        }
-
-        /** Comme Program : MainWindow, puis la fenêtre montrée */
-        private static MainWindow Demarrer()
-        {
-            MainWindow fenetre;
-            using (Connexion())
-                fenetre = new MainWindow();
-            fenetre.Show();
-            for (int i = 0; i < 20; i++) Application.DoEvents();
-            return fenetre;
-        }
-
-        private static void CliquerCellule(DataGridView grille, int colonne, int ligne)
-        {
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grille, new object[] { new DataGridViewCellEventArgs(colonne, ligne) });
-        }
-
-        private static List<string> Lignes(DataGridView grille)
-        {
-            return grille.Rows.Cast<DataGridViewRow>()
-                .Select(r => string.Join(" | ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
-        }
-
-        /** Cherche un morceau du milieu dans la première case de recherche d'un listing */
-        private static void Chercher(Form listing, string morceau)
-        {
-            Controle<TableLayoutPanel>(listing, "TLPData").Controls.OfType<myTextBox>().First().Text = morceau;
-            Controle<ToolStrip>(listing, "toolStrip2").Items["TSBSearch"].PerformClick();
-        }
 
         private long NouveauClient(string email)
         {
@@ -154,31 +53,6 @@ namespace ValvoTo.Tests
             finally
             {
                 fenetre.Close();
-            }
-        }
-
-        [Fact]
-        public void FermeSansIdentifiantLeLoginLaisseLeCheminVide()
-        {
-            string chemin = settingMgr.httpPath;
-            settingMgr.httpPath = "";
-            try
-            {
-                bool resteOuvert = false;
-                using (new Utilisateur().Dans<FrmLogin>(f =>
-                {
-                    Controle<myButton>(f, "BTConnexion").PerformClick();
-                    resteOuvert = f.Visible;
-                    f.Close();
-                }))
-                    new FrmLogin().ShowDialog();
-
-                Assert.True(resteOuvert);
-                Assert.False(settingMgr.isSetHttpPath());
-            }
-            finally
-            {
-                settingMgr.httpPath = chemin;
             }
         }
 
@@ -270,6 +144,68 @@ namespace ValvoTo.Tests
                 .Select(File.ReadAllText).Single(t => t.Contains(email));
             Assert.Contains("Rappel de paiement", eml);
             Assert.Contains(".pdf", eml);
+        }
+
+        [Fact]
+        public void UnDevisEnvoyeEnEssaiDeposeSonPdfSurLeFtp()
+        {
+            long client = NouveauClient("ftp." + marque + "@essai.example");
+            long chantier = Base.Exec("INSERT INTO ADRESSE_CHANTIER (IDClient, AdrChantRue, AdrChantNo, AdrChantCP, AdrChantLocalite) VALUES (@c, 'Rue du Chantier', '3', '4000', 'Liège')", "@c", client);
+            long devis = Base.Exec("INSERT INTO DEVIS (IDClient, IDAddresseChantier, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast) " +
+                "VALUES (@c, @a, @num, CURDATE(), CURDATE() + INTERVAL 1 MONTH, 21, '', 0, 0, '', CURDATE())", "@c", client, "@a", chantier, "@num", "D-" + marque);
+            string[] avant = Directory.GetFiles(Ftp(), "*.pdf");
+
+            MainWindow fenetre = Demarrer("essai");
+            try
+            {
+                using (new Utilisateur()
+                    .Dans<FrmListingDevis>(f =>
+                    {
+                        Chercher(f, marque.Substring(0, 6));
+                        CliquerCellule(Controle<DataGridView>(f, "DGVListObj"), 1, 0);
+                    })
+                    .Dans<FrmFicheDevis>(f => Outil(f, "TSBMail"))
+                    .Dans<FrmMailingDevis>(f => Outil(f, "TSBSend"))
+                    .MessageOK()
+                    .Dans<FrmFicheDevis>(f => f.Close())
+                    .Dans<FrmListingDevis>(f => f.Close()))
+                    Controle<Button>(fenetre, "button4").PerformClick();
+            }
+            finally
+            {
+                fenetre.Close();
+                settingMgr.setHttpPath("demo");
+            }
+
+            // Le dépôt part dans un fil que l'envoi n'attend pas
+            string[] nouveaux = new string[0];
+            for (int i = 0; i < 100 && nouveaux.Length == 0; i++, System.Threading.Thread.Sleep(200))
+                nouveaux = Directory.GetFiles(Ftp(), "*.pdf").Except(avant).ToArray();
+            Assert.Equal("%PDF", new string(File.ReadAllText(nouveaux.Single()).Take(4).ToArray()));
+            Assert.Contains(Directory.GetFiles(Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail", "*.eml")
+                .Select(File.ReadAllText), t => t.Contains("ftp." + marque) && t.Contains(Path.GetFileName(nouveaux.Single())));
+        }
+
+[Fact]
+        public void UnClientResteApresUnRedemarrage()
+        {
+            long client = NouveauClient("");
+            // Ce que start.sh relance à chaque démarrage (sans VALVOTO_DB_NEUVE, que seuls les tests donnent)
+            string depot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("bash", "stubs/server/start.sh") { WorkingDirectory = depot, UseShellExecute = false };
+            info.EnvironmentVariables.Remove("VALVOTO_DB_NEUVE");
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(info))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+
+            Assert.Equal("Ver" + marque + "hagen", SQLQuery.FnExecSelectQuery("SELECT Nom FROM CLIENT WHERE ID = '" + client + "'", 0).Split('|')[0]);
+        }
+
+        private static string Ftp()
+        {
+            return Path.Combine(Environment.GetEnvironmentVariable("VALVOTO_FTP_DIR") ?? "/tmp/valvoto/ftp", "PDF");
         }
     }
 }

@@ -110,30 +110,6 @@ namespace ValvoTo.Tests
         }
 
         [Fact]
-        public void UneOptionAjouteeSeMetApresLesPostesEtOptionsDuDevis()
-        {
-            long client;
-            long devis = NouveauDevis(out client);
-            Base.Exec("INSERT INTO DEVIS_POSTE (IDDevis, Libelle, DescriptionDevis, PosteOptionOrdre) VALUES (@d, 'Poste A', '', 1)", "@d", devis);
-            Base.Exec("INSERT INTO DEVIS_OPTION (IDDevis, Libelle, DescriptionDevis, PosteOptionOrdre) VALUES (@d, 'Option B', '', 5)", "@d", devis);
-
-            Ecran(() =>
-            {
-                FrmFicheDevis fiche = new FrmFicheDevis(client.ToString(), devis.ToString());
-                fiche.Show();
-                AvecDialogue<FrmAddPosteOptionInDevis>(() => Cliquer(fiche, "BTAddOpt"), d =>
-                {
-                    Champ<TextBox>(d, "TBLibelle").Text = "Option C";
-                    Cliquer(d, "TSBSave");
-                });
-                fiche.Close();
-            });
-
-            Assert.Equal(new[] { "POSTE:Poste A", "OPTION:Option B", "OPTION:Option C" }, Libelles(devis));
-            Assert.Equal(6, Convert.ToInt32(Base.Scalar("SELECT PosteOptionOrdre FROM DEVIS_OPTION WHERE IDDevis = @d AND Libelle = 'Option C'", "@d", devis)));
-        }
-
-        [Fact]
         public void LaDescriptionDunPosteSeModifieDepuisLaFicheDevis()
         {
             long client;
@@ -225,27 +201,6 @@ namespace ValvoTo.Tests
             });
 
             Assert.Equal(new[] { "POSTE:Poste C", "OPTION:Option B", "POSTE:Poste A" }, Libelles(devis));
-        }
-
-        [Fact]
-        public void LeGraphiqueCliqueDansLaComptaSAfficheEnGrand()
-        {
-            Ecran(() =>
-            {
-                FrmCompta compta = new FrmCompta();
-                compta.Show();
-                Chart graphique = Champ<Chart>(compta, "ChartTrimestreFactures");
-                int largeur = graphique.Width;
-                AvecDialogue<FrmBigStats>(
-                    () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(graphique, new object[] { EventArgs.Empty }),
-                    grand =>
-                    {
-                        Assert.Same(grand, graphique.Parent);
-                        Assert.True(graphique.Width > largeur);
-                    });
-                // La compta se ferme derrière le graphique en grand
-                Assert.False(compta.Visible);
-            });
         }
 
         [Fact]

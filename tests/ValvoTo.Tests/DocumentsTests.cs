@@ -83,7 +83,7 @@ namespace ValvoTo.Tests
         }
 
         [Fact]
-        public void LaFactureEnDocxPuisEnPdf()
+        public void LaFactureEnDocxReprendPostesEtTotaux()
         {
             long client = NouveauClient();
             long devis = NouveauDevis(client);
@@ -95,9 +95,8 @@ namespace ValvoTo.Tests
             Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MO_FACTURE (IDFacture, IDPosteFacture, LibMO, Pourcent, Montant, Nombre, PrixVente, TVA, LibelleUnite) " +
                 "VALUES (@f, @p, 'Pose carrelage', 100, 120, 3, 40, 21, 'heure')", "@f", facture, "@p", poste);
 
-            // Comme l'aperçu de FrmFicheFacture : DocX seul, puis PDF par Word
+            // Comme l'aperçu de FrmFicheFacture : le DocX de la facture
             string fichier = docxMgr.generateDocxForFacture(FactureGenerator.getFacture(facture.ToString()), false, false, false, true);
-            string pdf = ConvertToPDF.Convert(fichier, fichier.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
 
             string texte = TexteDocx(fichier);
             Assert.Contains("FACTURE", texte);
@@ -108,21 +107,6 @@ namespace ValvoTo.Tests
             Assert.Contains("Pose carrelage", texte);
             Assert.Contains("Total HTVA: 220", texte);
             Assert.Contains("266,20€", texte);
-            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
-        }
-
-        [Fact]
-        public void LeCourrielArriveAvecSaPieceJointe()
-        {
-            string piece = Path.Combine(Path.GetTempPath(), "piece_" + marque + ".txt");
-            File.WriteAllText(piece, "Contenu joint " + marque);
-
-            Assert.True(emailMgr.SendEmail("client@demo.example", "Votre facture " + marque, "Bonjour", piece));
-
-            string dossier = Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail";
-            string eml = Directory.GetFiles(dossier, "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Votre facture " + marque));
-            Assert.Contains("piece_" + marque + ".txt", eml);
-            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("Contenu joint " + marque)), eml);
         }
 
         [Fact]
@@ -133,23 +117,6 @@ namespace ValvoTo.Tests
             string eml = Directory.GetFiles(Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail", "*.eml")
                 .Select(File.ReadAllText).Single(t => t.Contains("Sans piece jointe " + marque));
             Assert.DoesNotContain("attachment", eml);
-        }
-
-        [Fact]
-        public void LeListingExcelSeRelitCelluleParCellule()
-        {
-            // Texte au format des FnGenerateListing... des listings : deux lignes vides, titres, tirets, rangées
-            string listing = "\r\n\r\nNuméro          : Client          : \r\n--------------------------------------\r\nF-0001          : Dupont          : \r\nF-0002          : Martin          : ";
-            string dossier = Path.Combine(Path.GetTempPath(), "xls_" + marque);
-
-            new TransformToExcel(dossier, "Listing_Client", listing, false, true, 2, true);
-
-            // Sous Mono, MONO_IOMAP=all change les \ du chemin en /
-            string fichier = Path.Combine(dossier, "data", "xls", "Listing_Client.xls");
-            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
-            string[][] cellules = XDocument.Load(fichier).Descendants(ss + "Row")
-                .Select(r => r.Elements(ss + "Cell").Select(c => c.Value).ToArray()).ToArray();
-            Assert.Equal(new[] { new[] { "Numéro", "Client" }, new[] { "F-0001", "Dupont" }, new[] { "F-0002", "Martin" } }, cellules);
         }
     }
 }

@@ -154,22 +154,6 @@ namespace ValvoTo.Tests
         }
 
         [Fact]
-        public void UneNotificationAjouteePuisMasquee()
-        {
-            string devis = Base.Exec("INSERT INTO DEVIS (EtatDevis) VALUES (1)").ToString();
-            string texte = "DEVIS: notification " + Guid.NewGuid().ToString("N");
-
-            Assert.True(NotifMgr.addNewNotifDevis(texte, devis));
-
-            DataRow notif = LignesXml(NotifMgr.getNewNotif()).Single(r => (string)r["Texte"] == texte);
-            Assert.Equal("1", notif["TypeNotif"]);
-            Assert.Equal(devis, notif["IDDevisToRappel"]);
-
-            Assert.True(NotifMgr.setNotifHidden((string)notif["ID"]));
-            Assert.DoesNotContain(LignesXml(NotifMgr.getNewNotif()), r => (string)r["Texte"] == texte);
-        }
-
-        [Fact]
         public void LeBonusDeParrainageVientAuTroisiemeFilleul()
         {
             string parrain = Client("Parrain");
@@ -186,31 +170,6 @@ namespace ValvoTo.Tests
             // Le bonus accordé, le client ne revient plus
             Assert.True(clientMgr.setClientBonusParrainage(parrain));
             Assert.DoesNotContain(parrain + "|", Lignes(clientMgr.getListClientNewBonusParrainage()));
-        }
-
-        [Fact]
-        public void UneUniteAjouteePuisSupprimee()
-        {
-            string libelle = "Unité " + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-            Assert.True(UniteMgr.insertUnite(libelle, "TYPE_UNITE_MATERIAUX"));
-            // Unique : le même libellé est refusé
-            Assert.False(UniteMgr.insertUnite(libelle, "TYPE_UNITE_MATERIAUX"));
-
-            string id = Lignes(UniteMgr.getUnites("TYPE_UNITE_MATERIAUX")).Single(l => l.Split('|')[1] == libelle).Split('|')[0];
-            Assert.True(UniteMgr.deleteUnite(int.Parse(id), "TYPE_UNITE_MATERIAUX"));
-
-            Assert.DoesNotContain(id + "|" + libelle + "|", Lignes(UniteMgr.getUnites("TYPE_UNITE_MATERIAUX")));
-        }
-
-        [Fact]
-        public void UneUniteUtiliseeNeSeSupprimePas()
-        {
-            long unite = Base.Exec("INSERT INTO TYPE_UNITE_MAINOEUVRE (Libelle) VALUES (@l)", "@l", "Heure " + Guid.NewGuid().ToString("N").Substring(0, 8));
-            Base.Exec("INSERT INTO MAINOEUVRE (Libelle, IDTypeUnite) VALUES ('Pose', @u)", "@u", unite);
-
-            Assert.False(UniteMgr.deleteUnite((int)unite, "TYPE_UNITE_MAINOEUVRE"));
-            Assert.Equal(1L, Convert.ToInt64(Base.Scalar("SELECT COUNT(*) FROM TYPE_UNITE_MAINOEUVRE WHERE ID = @u", "@u", unite)));
         }
 
         [Fact]

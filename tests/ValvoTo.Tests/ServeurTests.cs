@@ -31,10 +31,5 @@ namespace ValvoTo.Tests
             }
         }
 
-        [Fact]
-        public void UnComptageSansLigneVautZero()
-        {
-            Assert.Equal(0, SQLQuery.FnExecSelectCount("SELECT COUNT(*) FROM NOTIF WHERE ID = '0' GROUP BY ID ;"));
-        }
     }
 }

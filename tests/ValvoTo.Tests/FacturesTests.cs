@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
+
+using static ValvoTo.Tests.Ihm;
+
+namespace ValvoTo.Tests
+{
+    /** Les factures par les fenêtres de MainWindow : listing, facture depuis un devis, facture sans devis,
+     *  rappels (mail et courrier) et factures trimestrielles */
+    public class FacturesTests
+    {
+        public FacturesTests() { Base.Connecter(); }
+
+        // Une par test ; le X garde ces numéros hors des séries D-/F-<année> que RefMgr numérote
+        private readonly string marque = "X" + Guid.NewGuid().ToString("N").Substring(0, 7);
+
+        private static T Champ<T>(object o, string nom)
+        {
+            return (T)o.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Cliquer(Form f, string bouton)
+        {
+            object b = Champ<object>(f, bouton);
+            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
+            else ((Button)b).PerformClick();
+        }
+
+        private static string TexteDocx(string fichier)
+        {
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(fichier, false))
+                return string.Join("\n", doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
+        }
+
+        /** Un client et son adresse de chantier */
+        private long NouveauClient(string email, out long chantier)
+        {
+            long client = Base.Exec("INSERT INTO CLIENT (Titre, Nom, Prenom, Email, AdrFactRue, AdrFactNo, AdrFactCP, AdrFactLoc, TVA) VALUES ('M.', @n, 'Jean', @e, 'Rue des Tests', '7', '4000', 'Liège', '')",
+                "@n", "Ver" + marque + "hagen", "@e", email);
+            chantier = Base.Exec("INSERT INTO ADRESSE_CHANTIER (IDClient, AdrChantRue, AdrChantNo, AdrChantCP, AdrChantLocalite) VALUES (@c, 'Rue du Chantier', '3', '4000', 'Liège')", "@c", client);
+            return client;
+        }
+
+        /** Un devis accepté de 220 € HTVA : un poste avec 2 x 50 € de carrelage et 3 h x 40 € de pose, à 21 %, acompte 30 % */
+        private long DevisAccepte(long client, long chantier)
+        {
+            long devis = Base.Exec("INSERT INTO DEVIS (IDClient, IDAddresseChantier, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, Accepte, EtatDevis, FactureAcompte, PCAcompte, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast) " +
+                "VALUES (@c, @a, @num, @j, @j, 21, 1, 4, 1, 30, '', 220, 266.20, '', @j)", "@c", client, "@a", chantier, "@num", "D-" + marque + "-1", "@j", DateTime.Today);
+            long poste = Base.Exec("INSERT INTO DEVIS_POSTE (IDDevis, Libelle, DescriptionDevis, PosteOptionOrdre) VALUES (@d, 'Poste salle de bains', '', 1)", "@d", devis);
+            long mat = Base.Exec("INSERT INTO MATERIAUX (Libelle, IDTypeUnite, PrixVente, Marque, Description) VALUES ('Carrelage gris', 1, 50, '', '')");
+            long unite = Base.Exec("INSERT INTO TYPE_UNITE_MAINOEUVRE (Libelle) VALUES ('heure')");
+            long mo = Base.Exec("INSERT INTO MAINOEUVRE (Libelle, IDTypeUnite, PrixUnitaire) VALUES ('Pose carrelage', @u, 40)", "@u", unite);
+            Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MAT (IDMateriaux, IDPoste, Nombre, PrixVente, TVA, PrestationOrdre) VALUES (@m, @p, 2, 50, 21, 1)", "@m", mat, "@p", poste);
+            Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MO (IDMO, IDPoste, Nombre, PrixVente, TVA, PrestationOrdre) VALUES (@m, @p, 3, 40, 21, 2)", "@m", mo, "@p", poste);
+            return devis;
+        }
+
+        /** Une facture de solde de 100 € HTVA sur le devis, avec son poste et sa prestation */
+        private long Facture(long devis, long client, string numero, DateTime date, DateTime echeance)
+        {
+            long facture = Base.Exec("INSERT INTO FACTURE (IDDevis, IDClient, NumeroFacture, DateFacturation, DateEcheance, TypeFacture, PCsurTotal, TexteLibre, MontantHTVA, MontantTVAC) " +
+                "VALUES (@d, @c, @num, @date, @e, 3, 100, '', 100, 121)", "@d", devis, "@c", client, "@num", numero, "@date", date, "@e", echeance);
+            long poste = Base.Exec("INSERT INTO DEVIS_POSTE_FACTURE (IDFacture, Libelle, DescriptionFacture, PosteOptionOrdre) VALUES (@f, 'Poste cuisine', '', 1)", "@f", facture);
+            Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MAT_FACTURE (IDFacture, IDPosteFacture, LibMat, Pourcent, Montant, Nombre, PrixVente, TVA, LibelleUnite, Marque, Description) " +
+                "VALUES (@f, @p, 'Plan de travail', 100, 100, 1, 100, 21, 'pièce', '', '')", "@f", facture, "@p", poste);
+            return facture;
+        }
+
+        /** Une facture sans devis comme FrmFicheFactureWithoutDevis l'enregistre : son devis caché Z-, sans DateForReducFast */
+        private long FactureSansDevis(long client, long chantier, string numero, DateTime date, DateTime echeance)
+        {
+            long devis = Base.Exec("INSERT INTO DEVIS (IDClient, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, Accepte, TexteLibre, MontantHTVA, MontantTVAC, IDAddresseChantier, ReferenceClient) " +
+                "VALUES (@c, @num, @date, @e, 21, 1, '', 100, 121, @a, '')", "@c", client, "@num", "Z-" + marque + "-1", "@date", date, "@e", echeance, "@a", chantier);
+            return Facture(devis, client, numero, date, echeance);
+        }
+
+        /** Ouvre la fenêtre par son bouton de MainWindow ("demo"), l'utilisateur y jouant ses étapes */
+        private static void DepuisMainWindow(string bouton, Utilisateur utilisateur)
+        {
+            MainWindow fenetre = Demarrer();
+            try
+            {
+                using (utilisateur)
+                    Controle<Button>(fenetre, bouton).PerformClick();
+            }
+            finally
+            {
+                fenetre.Close();
+            }
+        }
+
+        /** Les lignes que Word (WINWORD.EXE) a reçues pendant action */
+        private List<string> OuvertParWord(Action action)
+        {
+            string journal = Path.Combine(Path.GetTempPath(), "winword_" + marque + ".log");
+            Environment.SetEnvironmentVariable("VALVOTO_WINWORD_LOG", journal);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("VALVOTO_WINWORD_LOG", null);
+            }
+            // Le remplaçant tourne à part : ses dernières lignes peuvent arriver après le retour
+            for (int i = 0; i < 50 && !File.Exists(journal); i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(500);
+            return File.Exists(journal) ? File.ReadAllLines(journal).Select(l => l.Trim('"')).ToList() : new List<string>();
+        }
+
+        [Fact]
+        public void UneFactureEstListeePuisTrouveeEtOuverteDepuisLeListingDesFactures()
+        {
+            long chantier;
+            long client = NouveauClient("", out chantier);
+            string numero = "F-" + marque + "-1";
+            Facture(DevisAccepte(client, chantier), client, numero, DateTime.Today, DateTime.Today.AddDays(15));
+            List<string> listes = null, trouves = null;
+            string ouverte = null;
+
+            DepuisMainWindow("BTListFactures", new Utilisateur()
+                .Dans<FrmListingFacture>(f =>
+                {
+                    DataGridView grille = Controle<DataGridView>(f, "DGVListObj");
+                    listes = Lignes(grille);
+                    Chercher(f, marque);
+                    trouves = Lignes(grille);
+                    CliquerCellule(grille, 3, 0);
+                })
+                .Dans<FrmFicheFacture>(f =>
+                {
+                    ouverte = Champ<TextBox>(f, "TBFactureNr").Text;
+                    f.Close();
+                })
+                .Dans<FrmListingFacture>(f => f.Close()));
+
+            Assert.Contains(listes, l => l.Contains(numero) && l.Contains("Ver" + marque + "hagen"));
+            Assert.Contains(numero + " | D-" + marque + "-1 | Ver" + marque + "hagen | Jean | NON", trouves.Single());
+            Assert.Equal(numero, ouverte);
+        }
+
+        [Fact]
+        public void UneFactureDAcompteCreeeDepuisLaFicheDuDevisOuverteParLeListingDesDevis()
+        {
+            long chantier;
+            long client = NouveauClient("", out chantier);
+            long devis = DevisAccepte(client, chantier);
+
+            DepuisMainWindow("button4", new Utilisateur()
+                .Dans<FrmListingDevis>(f =>
+                {
+                    Chercher(f, marque);
+                    CliquerCellule(Controle<DataGridView>(f, "DGVListObj"), 2, 0);
+                })
+                .Dans<FrmFicheDevis>(f => Cliquer(f, "TSBCreateFacture"))
+                .Dans<FrmFicheFacture>(f =>
+                {
+                    myComboBox type = Champ<myComboBox>(f, "CBTypeFacture");
+                    type.SelectedIndex = type.getIndexForID("1");
+                    Cliquer(f, "TSBSave");
+                    f.Close();
+                })
+                .Dans<FrmListingDevis>(f => f.Close()));
+
+            // Acompte (type 1) de 30 % du devis, numéroté dans la série F-<yyy> de l'année, ses postes et prestations copiés du devis
+            Assert.Matches("^F-" + DateTime.Today.ToString("yyyy").Substring(1) + @"\d{4}\|1\|30\|66.00\|79.86\|" + client + "$",
+                Convert.ToString(Base.Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|', NumeroFacture, TypeFacture, PCsurTotal, MontantHTVA, MontantTVAC, IDClient)) FROM FACTURE WHERE IDDevis = @d", "@d", devis)));
+            Assert.Equal("Poste salle de bains|Carrelage gris|30.00|30.00|Pose carrelage|30.00|36.00", Convert.ToString(Base.Scalar(
+                "SELECT GROUP_CONCAT(CONCAT_WS('|', p.Libelle, m.LibMat, m.Pourcent, m.Montant, o.LibMO, o.Pourcent, o.Montant)) FROM FACTURE f " +
+                "JOIN DEVIS_POSTE_FACTURE p ON p.IDFacture = f.ID JOIN DEVIS_POSTE_PREST_MAT_FACTURE m ON m.IDPosteFacture = p.ID " +
+                "JOIN DEVIS_POSTE_PREST_MO_FACTURE o ON o.IDPosteFacture = p.ID WHERE f.IDDevis = @d", "@d", devis)));
+        }
+    }
+}
