@@ -412,7 +412,7 @@ namespace ValvoTo
 						+ DGVCAddrChantier.Rows[e.RowIndex].Cells[indexAddrChantierCP].Value.ToString().Replace(' ', '+') + "+"
 						+ DGVCAddrChantier.Rows[e.RowIndex].Cells[indexAddrChantierLoc].Value.ToString().Replace(' ', '+');
 				
-					Process.Start(coordonées);
+					OuvertureMgr.FnOuvrir(coordonées);
 				} else {  
 
 					FrmFicheAdresseChantier FrmInvoiceCb = new FrmFicheAdresseChantier(IDAHC,DBIDClient);
@@ -902,7 +902,7 @@ namespace ValvoTo
 				+ TBData[indexAdrFactCP].Text.Replace(' ', '+') + "+"
 				+ TBData[indexAdrFactLoc].Text.Replace(' ', '+');
 
-			Process.Start(coordonées);
+			OuvertureMgr.FnOuvrir(coordonées);
 
 		} // END TSMMap_Click METHOD
 

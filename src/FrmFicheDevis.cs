@@ -1570,7 +1570,7 @@ namespace ValvoTo
 
             dernieredocPATH = ConvertToPDF.Convert(dernieredocPATH, dernieredocPATH.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
 
-            Process.Start(dernieredocPATH);
+            OuvertureMgr.FnOuvrir(dernieredocPATH);
         }
 
         private void NumPCReducGlobale_ValueChanged(object sender, EventArgs e)

@@ -2203,7 +2203,7 @@ namespace ValvoTo
             nomPlan = ConvertToPDF.Convert(nomPlan, nomPlan.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
 
             ProcessStartInfo process = new ProcessStartInfo(nomPlan);
-            Process.Start(process);
+            OuvertureMgr.FnOuvrir(process.FileName);
         }
 
         private void TSBShowDevis_Click(object sender, EventArgs e)
@@ -2213,7 +2213,7 @@ namespace ValvoTo
             nomPlan = ConvertToPDF.Convert(nomPlan, nomPlan.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
 
             ProcessStartInfo process = new ProcessStartInfo(nomPlan);
-            Process.Start(process);
+            OuvertureMgr.FnOuvrir(process.FileName);
         }
 
         private void NumPCMontantDevis_ValueChanged(object sender, EventArgs e)

@@ -2669,7 +2669,7 @@ namespace ValvoTo
 
             string filePath = docxMgr.generateDocxForFacture(FactureGenerator.getFacture(DBIDFacture), false, false, false, true);
             filePath = ConvertToPDF.Convert(filePath, filePath.Replace("docx", "pdf"), WdSaveFormat.wdFormatPDF);
-            Process.Start(filePath);
+            OuvertureMgr.FnOuvrir(filePath);
         }
 
         private void CKBReduc_CheckedChanged(object sender, EventArgs e)

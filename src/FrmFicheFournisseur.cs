@@ -573,8 +573,8 @@ namespace ValvoTo
 																			"+" +TBData[indexAdrFactNo].Text.Replace(' ', '+') + 
 																			"+" +TBData[indexAdrFactCP].Text.Replace(' ', '+') + 
 																			"+" +TBData[indexAdrFactLoc].Text.Replace(' ', '+');
-			// Passing a URL to Process.Start opens it in the default browser.
-			Process.Start(url);
+			// Passing a URL to OuvertureMgr.FnOuvrir opens it in the default browser.
+			OuvertureMgr.FnOuvrir(url);
 		}
 
 		void BTAddFactureWithoutDevis_Click(object sender, EventArgs e)

@@ -353,7 +353,7 @@ namespace ValvoTo
                 {
                     string arg_path = docxMgr.generateDocxForDevis(DevisGenerator.getDevis(strIdDevis), false, false, false, true);
                     string fileName = ConvertToPDF.Convert(arg_path, arg_path.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
-                    Process.Start(fileName);
+                    OuvertureMgr.FnOuvrir(fileName);
                     return;
                 }
                 FrmFicheDevis objFrm = new FrmFicheDevis(strIdClient, strIdDevis);

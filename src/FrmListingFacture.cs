@@ -315,7 +315,7 @@ namespace ValvoTo
                 {
                     string docxfilepath = docxMgr.generateDocxForFacture(FactureGenerator.getFacture(strIdFacture), false, false, false, true);
                     string txtfilepath = ConvertToPDF.Convert(docxfilepath, docxfilepath.Replace("docx", "pdf"), Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF);
-                    System.Diagnostics.Process.Start(txtfilepath);
+                    OuvertureMgr.FnOuvrir(txtfilepath);
 
                 }
                 else if (strClotureFacture.Length>0 && strClotureFacture.Substring(0, 1) == "D")

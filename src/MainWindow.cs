@@ -668,7 +668,7 @@ namespace ValvoTo
 
         private void PicBoxLogo_Click(object sender, EventArgs e)
         {
-            Process.Start(settingMgr.getWebSiteURL());
+            OuvertureMgr.FnOuvrir(settingMgr.getWebSiteURL());
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -709,7 +709,7 @@ namespace ValvoTo
             DialogResult result1 = MessageBox.Show("Voulez-vous télécharger et installer la dernière version ?\r\nLe logiciel va se fermer et le téléchargement commencera...", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result1 == DialogResult.Yes)
             {
-                Process.Start(settingMgr.getUpdateURL());
+                OuvertureMgr.FnOuvrir(settingMgr.getUpdateURL());
 
                 //close app
                 Close();
@@ -764,7 +764,7 @@ namespace ValvoTo
 
         private void BTOnlineDocs_Click(object sender, EventArgs e)
         {
-            Process.Start(settingMgr.getDocOnlineURL());            
+            OuvertureMgr.FnOuvrir(settingMgr.getDocOnlineURL());            
         }
 
         private void BTUnites_Click(object sender, EventArgs e)
@@ -781,7 +781,7 @@ namespace ValvoTo
 
         private void BTOrder_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/?page_id=548");
+            OuvertureMgr.FnOuvrir("http://www.vendor.example/?page_id=548");
         }
 
         private void BTMailContact_Click(object sender, EventArgs e)

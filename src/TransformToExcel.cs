@@ -95,7 +95,7 @@ namespace ValvoTo
 
             if (open)
             {
-                Process.Start(fichier);
+                OuvertureMgr.FnOuvrir(fichier);
             }
         }
     }

@@ -1,0 +1,23 @@
+using System;
+using System.Diagnostics;
+
+namespace ValvoTo
+{
+    /** Ouvre un document ou une adresse avec le programme par défaut du bureau (lecteur de PDF, navigateur).
+     *  Sous Windows c'est Process.Start(cible). Sous Mono hors Windows, Process.Start d'un fichier non
+     *  exécutable ou d'une adresse échoue toujours (Win32Exception) : Mono 6.8 trouve xdg-open mais ne le
+     *  lance pas. xdg-open est donc appelé ici directement. */
+    public static class OuvertureMgr
+    {
+        /** @param string cible : chemin d'un fichier ou adresse http */
+        public static void FnOuvrir(string cible)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix && Type.GetType("Mono.Runtime") != null)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + cible + "\"") { UseShellExecute = false });
+                return;
+            }
+            Process.Start(cible);
+        }
+    }
+}
