@@ -12,6 +12,8 @@ if [ -z "${DISPLAY:-}" ]; then
   for _ in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
   openbox >/dev/null 2>&1 & valvoto_pids+=($!)
 fi
+# La langue du programme (LANG plus bas) : sans elle, Xlib ne lit pas les lettres accentuées tapées
+locale -a | grep -qix 'fr_BE.utf8' || localedef -i fr_BE -f UTF-8 fr_BE.UTF-8
 lpstat -r >/dev/null 2>&1 || service cups start >/dev/null
 for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
 if ! lpstat -p PDF >/dev/null 2>&1; then
@@ -19,6 +21,7 @@ if ! lpstat -p PDF >/dev/null 2>&1; then
 fi
 bash "$top/stubs/server/start.sh" && bash "$top/stubs/ftp/start.sh" && bash "$top/stubs/smtp/start.sh" || return 1
 for p in /tmp/valvoto-*.pid; do
+  [ -f "$p" ] || continue
   case "$avant" in *" $(cat "$p") "*) ;; *) valvoto_pids+=("$(cat "$p")"); rm -f "$p" ;; esac
 done
 valvoto_stop() { kill "${valvoto_pids[@]}" 2>/dev/null; }
