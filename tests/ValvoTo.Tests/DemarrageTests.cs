@@ -147,8 +147,10 @@ namespace ValvoTo.Tests
         }
 
         [Fact]
-        public void UnDevisEnvoyeEnEssaiDeposeSonPdfSurLeFtp()
+        public void UnDevisVuPuisEnvoyeEnEssaiDeposeSonPdfSurLeFtp()
         {
+            string ouvertures = Path.Combine(Path.GetTempPath(), "ouvertures_" + marque);
+            Environment.SetEnvironmentVariable("VALVOTO_OUVERTURES", ouvertures);
             long client = NouveauClient("ftp." + marque + "@essai.example");
             long chantier = Base.Exec("INSERT INTO ADRESSE_CHANTIER (IDClient, AdrChantRue, AdrChantNo, AdrChantCP, AdrChantLocalite) VALUES (@c, 'Rue du Chantier', '3', '4000', 'Liège')", "@c", client);
             long devis = Base.Exec("INSERT INTO DEVIS (IDClient, IDAddresseChantier, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast) " +
@@ -164,7 +166,11 @@ namespace ValvoTo.Tests
                         Chercher(f, marque.Substring(0, 6));
                         CliquerCellule(Controle<DataGridView>(f, "DGVListObj"), 1, 0);
                     })
-                    .Dans<FrmFicheDevis>(f => Outil(f, "TSBMail"))
+                    .Dans<FrmFicheDevis>(f =>
+                    {
+                        Outil(f, "TSBShowDevis");
+                        Outil(f, "TSBMail");
+                    })
                     .Dans<FrmMailingDevis>(f => Outil(f, "TSBSend"))
                     .MessageOK()
                     .Dans<FrmFicheDevis>(f => f.Close())
@@ -182,6 +188,8 @@ namespace ValvoTo.Tests
             for (int i = 0; i < 100 && nouveaux.Length == 0; i++, System.Threading.Thread.Sleep(200))
                 nouveaux = Directory.GetFiles(Ftp(), "*.pdf").Except(avant).ToArray();
             Assert.Equal("%PDF", new string(File.ReadAllText(nouveaux.Single()).Take(4).ToArray()));
+            // L'aperçu : le PDF du devis, ouvert par le lecteur du bureau (le remplaçant de xdg-open le note)
+            Assert.EndsWith(".pdf", File.ReadAllLines(ouvertures).Single());
             Assert.Contains(Directory.GetFiles(Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail", "*.eml")
                 .Select(File.ReadAllText), t => t.Contains("ftp." + marque) && t.Contains(Path.GetFileName(nouveaux.Single())));
         }
