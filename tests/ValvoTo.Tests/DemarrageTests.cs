@@ -189,7 +189,9 @@ namespace ValvoTo.Tests
                 nouveaux = Directory.GetFiles(Ftp(), "*.pdf").Except(avant).ToArray();
             Assert.Equal("%PDF", new string(File.ReadAllText(nouveaux.Single()).Take(4).ToArray()));
             // L'aperçu : le PDF du devis, ouvert par le lecteur du bureau (le remplaçant de xdg-open le note)
-            Assert.EndsWith(".pdf", File.ReadAllLines(ouvertures).Single());
+            string apercu = File.ReadAllLines(ouvertures).Single();
+            Assert.EndsWith(".pdf", apercu);
+            Assert.True(File.Exists(apercu));
             Assert.Contains(Directory.GetFiles(Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail", "*.eml")
                 .Select(File.ReadAllText), t => t.Contains("ftp." + marque) && t.Contains(Path.GetFileName(nouveaux.Single())));
         }

@@ -82,12 +82,12 @@ namespace ValvoTo.Tests
         }
 
         /** Ouvre la fenêtre par son bouton de MainWindow ("demo"), l'utilisateur y jouant ses étapes */
-        private static void DepuisMainWindow(string bouton, Utilisateur utilisateur)
+        private static void DepuisMainWindow(string bouton, Func<Utilisateur, Utilisateur> etapes)
         {
             MainWindow fenetre = Demarrer();
             try
             {
-                using (utilisateur)
+                using (etapes(new Utilisateur()))
                     Controle<Button>(fenetre, bouton).PerformClick();
             }
             finally
@@ -96,23 +96,51 @@ namespace ValvoTo.Tests
             }
         }
 
-        /** Les lignes que Word (WINWORD.EXE) a reçues pendant action */
-        private List<string> OuvertParWord(Action action)
+        /** Les fichiers que le remplaçant de Word (WINWORD.EXE, par VALVOTO_WINWORD_LOG) ou du bureau (xdg-open, par
+         *  VALVOTO_OUVERTURES) a reçus pendant action */
+        private List<string> Ouverts(string variable, Action action)
         {
-            string journal = Path.Combine(Path.GetTempPath(), "winword_" + marque + ".log");
-            Environment.SetEnvironmentVariable("VALVOTO_WINWORD_LOG", journal);
+            string journal = Path.Combine(Path.GetTempPath(), variable + "_" + marque + ".log");
+            string avant = Environment.GetEnvironmentVariable(variable);
+            Environment.SetEnvironmentVariable(variable, journal);
             try
             {
                 action();
             }
             finally
             {
-                Environment.SetEnvironmentVariable("VALVOTO_WINWORD_LOG", null);
+                Environment.SetEnvironmentVariable(variable, avant);
             }
-            // Le remplaçant tourne à part : ses dernières lignes peuvent arriver après le retour
-            for (int i = 0; i < 50 && !File.Exists(journal); i++) System.Threading.Thread.Sleep(100);
-            System.Threading.Thread.Sleep(500);
+            // Le remplaçant est un processus à part : ses lignes peuvent arriver après le retour
+            System.Threading.Thread.Sleep(1000);
             return File.Exists(journal) ? File.ReadAllLines(journal).Select(l => l.Trim('"')).ToList() : new List<string>();
+        }
+
+        /** Répond OK aux boîtes de message tant qu'il vit, en insistant tant qu'une boîte reste ouverte :
+         *  sous Mono, un Close arrivé pendant qu'elle s'affiche peut se perdre (Utilisateur.MessageOK n'essaie qu'une fois) */
+        private sealed class Repondeur : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 200 };
+            private readonly HashSet<Form> vues = new HashSet<Form>();
+
+            public Repondeur()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName.Contains("MessageBox")).ToList())
+                        if (!vues.Add(f)) f.Close();
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        /** Coche la case (colonne) de la facture dans la grille des rappels */
+        private static void Cocher(Form rappels, long facture, string colonne)
+        {
+            Controle<DataGridView>(rappels, "DGVListObj").Rows.Cast<DataGridViewRow>()
+                .Single(r => Convert.ToString(r.Cells[1].Value) == facture.ToString()).Cells[colonne].Value = true;
         }
 
         [Fact]
@@ -125,7 +153,7 @@ namespace ValvoTo.Tests
             List<string> listes = null, trouves = null;
             string ouverte = null;
 
-            DepuisMainWindow("BTListFactures", new Utilisateur()
+            DepuisMainWindow("BTListFactures", u => u
                 .Dans<FrmListingFacture>(f =>
                 {
                     DataGridView grille = Controle<DataGridView>(f, "DGVListObj");
@@ -153,7 +181,7 @@ namespace ValvoTo.Tests
             long client = NouveauClient("", out chantier);
             long devis = DevisAccepte(client, chantier);
 
-            DepuisMainWindow("button4", new Utilisateur()
+            DepuisMainWindow("button4", u => u
                 .Dans<FrmListingDevis>(f =>
                 {
                     Chercher(f, marque);
@@ -176,6 +204,133 @@ namespace ValvoTo.Tests
                 "SELECT GROUP_CONCAT(CONCAT_WS('|', p.Libelle, m.LibMat, m.Pourcent, m.Montant, o.LibMO, o.Pourcent, o.Montant)) FROM FACTURE f " +
                 "JOIN DEVIS_POSTE_FACTURE p ON p.IDFacture = f.ID JOIN DEVIS_POSTE_PREST_MAT_FACTURE m ON m.IDPosteFacture = p.ID " +
                 "JOIN DEVIS_POSTE_PREST_MO_FACTURE o ON o.IDPosteFacture = p.ID WHERE f.IDDevis = @d", "@d", devis)));
+        }
+
+        [Fact]
+        public void UneFactureSansDevisAvecUnePrestationUniqueEnregistreeApercueEtImprimee()
+        {
+            long chantier;
+            long client = NouveauClient("", out chantier);
+            long unite = Base.Exec("INSERT INTO TYPE_UNITE_MATERIAUX (Libelle) VALUES ('forfait')");
+
+            List<string> word = null, pdf;
+            using (new Repondeur())
+                pdf = Ouverts("VALVOTO_OUVERTURES", () => word = Ouverts("VALVOTO_WINWORD_LOG", () => DepuisMainWindow("BTNewFactureSansDevis", u => u
+                    .Dans<FrmFicheFactureWithoutDevis>(f =>
+                    {
+                        myComboBox clients = Champ<myComboBox>(f, "CBClient");
+                        clients.SelectedIndex = clients.getIndexForID(client.ToString());
+                        Cliquer(f, "TSBSave");
+                        Cliquer(f, "BTAddPost");
+                        Champ<TableLayoutPanel>(f, "TLPDevisPostesOptions").Controls.OfType<myButton>().Single(b => b.Text == "AJOUTER PRESTATION").PerformClick();
+                        Cliquer(f, "TSBPreview");
+                        Cliquer(f, "TSBPrintFacture");
+                        Cliquer(f, "TSBClose");
+                    })
+                    .Dans<FrmAddPosteOptionInDevis>(f =>
+                    {
+                        Champ<TextBox>(f, "TBLibelle").Text = "Poste plomberie";
+                        Cliquer(f, "TSBSave");
+                    })
+                    .Dans<FrmAddPrestationInDevis>(f =>
+                    {
+                        Cliquer(f, "TSBPresUniq");
+                        Champ<TextBox>(f, "TBNomPrestation").Text = "Reparation fuite";
+                        Champ<NumericUpDown>(f, "NumPrix").Value = 150;
+                        myComboBox unites = Champ<myComboBox>(f, "CBUnites");
+                        unites.SelectedIndex = unites.getIndexForID(unite.ToString());
+                        Cliquer(f, "BTClose");
+                    }))));
+
+            // Le devis caché Z-, accepté ; la facture de solde à 100 % ; le poste et sa prestation unique (type 5)
+            string numero = Convert.ToString(Base.Scalar("SELECT NumeroFacture FROM FACTURE WHERE IDClient = @c", "@c", client));
+            Assert.Matches("^Z-\\d{7}\\|1\\|" + chantier + "\\|" + numero + "\\|3\\|100\\|150.00\\|181.50$", Convert.ToString(Base.Scalar(
+                "SELECT CONCAT_WS('|', d.NumeroDevis, d.Accepte, d.IDAddresseChantier, f.NumeroFacture, f.TypeFacture, f.PCsurTotal, f.MontantHTVA, f.MontantTVAC) " +
+                "FROM FACTURE f JOIN DEVIS d ON d.ID = f.IDDevis WHERE f.IDClient = @c", "@c", client)));
+            Assert.Equal("Poste plomberie|Reparation fuite|100.00|150.00|forfait|5", Convert.ToString(Base.Scalar(
+                "SELECT GROUP_CONCAT(CONCAT_WS('|', p.Libelle, m.LibMat, m.Pourcent, m.Montant, m.LibelleUnite, x.IDTypeMateriaux)) FROM FACTURE f " +
+                "JOIN DEVIS_POSTE_FACTURE p ON p.IDFacture = f.ID JOIN DEVIS_POSTE_PREST_MAT_FACTURE m ON m.IDPosteFacture = p.ID " +
+                "JOIN DEVIS_POSTE_PREST_MAT dm ON dm.ID = m.IDPrestation JOIN MATERIAUX x ON x.ID = dm.IDMateriaux WHERE f.IDClient = @c", "@c", client)));
+            // Aperçue : le PDF ouvert par le bureau ; imprimée : figée, son document ouvert dans Word
+            Assert.EndsWith(".pdf", pdf.Single(o => o.Contains("facture_" + numero + "_")));
+            Assert.Equal(1, Convert.ToInt32(Base.Scalar("SELECT Locked FROM FACTURE WHERE IDClient = @c", "@c", client)));
+            string texte = TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
+            Assert.Contains("Poste plomberie", texte);
+            Assert.Contains("Reparation fuite", texte);
+            Assert.Contains("M. Ver" + marque + "hagen Jean", texte);
+        }
+
+        [Fact]
+        public void UnRappelDeFactureSansDevisEnvoyeParMailEtImprimeParCourrier()
+        {
+            string email = "rappel." + marque + "@demo.example";
+            long chantier;
+            long client = NouveauClient(email, out chantier);
+            string numero = "F-" + marque + "-1";
+            long facture = FactureSansDevis(client, chantier, numero, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-15));
+
+            List<string> word;
+            using (new Repondeur())
+                word = Ouverts("VALVOTO_WINWORD_LOG", () => DepuisMainWindow("BTRappelFacture", u => u
+                    .Dans<FrmFicheRappelFacture>(f =>
+                    {
+                        Cocher(f, facture, "DGVCB_MAIL");
+                        Cliquer(f, "TSBRappelMail");
+                        Cocher(f, facture, "DGVCB_COURRIER");
+                        Cliquer(f, "TSBRappelCourrier");
+                        f.Close();
+                    })
+                    .Dans<FrmMailingFacture>(f => Cliquer(f, "TSBSend"))
+                    .Dans<FrmCourrierFacture>(f =>
+                    {
+                        Cliquer(f, "TSBSend");
+                        f.Close();
+                    })));
+
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + "|" + DateTime.Today.ToString("yyyy-MM-dd"), Convert.ToString(Base.Scalar(
+                "SELECT CONCAT_WS('|', DateRappelMail, DateRappelCourrier) FROM FACTURE WHERE ID = @f", "@f", facture)));
+            // Le mail, avec la facture en PDF
+            string eml = Directory.GetFiles(Environment.GetEnvironmentVariable("VALVOTO_MAIL_DIR") ?? "/tmp/valvoto/mail", "*.eml")
+                .Select(File.ReadAllText).Single(t => t.Contains(email));
+            Assert.Contains("Rappel de paiement", eml);
+            Assert.Contains("facture_" + numero + "_", eml);
+            // Le courrier de rappel, puis la facture, ouverts dans Word pour l'impression
+            Assert.Contains("notre facture n° " + numero + " du " + DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), TexteDocx(word.Single(o => o.Contains("document_"))));
+            Assert.Contains("Poste cuisine", TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_"))));
+        }
+
+        [Fact]
+        public void LesFacturesDuTrimestreAvecEtSansDevisImprimeesDansWord()
+        {
+            long chantier;
+            long client = NouveauClient("", out chantier);
+            // Le 3e trimestre de 2013, que les autres tests laissent vide
+            string avecDevis = "F-" + marque + "-1", sansDevis = "F-" + marque + "-2";
+            Facture(DevisAccepte(client, chantier), client, avecDevis, new DateTime(2013, 7, 1), new DateTime(2013, 7, 16));
+            FactureSansDevis(client, chantier, sansDevis, new DateTime(2013, 9, 30), new DateTime(2013, 10, 15));
+            List<string> listees = null;
+
+            List<string> word = Ouverts("VALVOTO_WINWORD_LOG", () => DepuisMainWindow("BTPrintFacturesTrim", u => u
+                .Dans<FrmPrintFacturesBundle>(f =>
+                {
+                    Champ<DateTimePicker>(f, "dtpYear").Value = new DateTime(2013, 1, 1);
+                    Champ<ComboBox>(f, "CBQuarter").Text = "3";
+                    Cliquer(f, "BTGO");
+                    listees = Champ<TableLayoutPanel>(f, "TLPListingFactures").Controls.OfType<myLabel>().Select(l => l.Text).ToList();
+                    Cliquer(f, "BTPrintWord");
+                    f.Close();
+                })));
+
+            Assert.Equal(new[] { sansDevis, avecDevis }, listees);
+            // Un document par facture, ouvert dans Word, avec son poste et le client
+            Assert.Equal(2, word.Count);
+            foreach (string numero in listees)
+            {
+                string texte = TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
+                Assert.Contains(numero, texte);
+                Assert.Contains("Poste cuisine", texte);
+                Assert.Contains("M. Ver" + marque + "hagen Jean", texte);
+            }
         }
     }
 }
