@@ -40,6 +40,7 @@ namespace ValvoTo
 
         private int indexColDelete;
         private string DBIDMateriaux = "";
+        private string DBIDEnregistre = ""; // ID du dernier matériau inséré, quand la fiche passe à "CLEAR"
         private myTextBox[] TBData = new myTextBox[MaxTxtBox];
         private myLabel[] LBLData = new myLabel[MaxTxtBox];
         private myComboBox[] CBData = new myComboBox[MaxTxtBox];
@@ -481,7 +482,7 @@ namespace ValvoTo
 
                 if (_Success >= 0)
                 {
-                    DBIDMateriaux = _Success.ToString();
+                    DBIDEnregistre = DBIDMateriaux = _Success.ToString();
                     MessageBox.Show("Matériau enregistré", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     DBIDMateriaux = "CLEAR";
                     return true;
@@ -674,6 +675,8 @@ namespace ValvoTo
             {
                 if (FnSaveMateriaux())
                 {
+                    // Le nouveau matériau reste ouvert : ses composants se rattachent à son ID
+                    DBIDMateriaux = DBIDEnregistre;
                     FrmFicheAddComponent formateriaux = new FrmFicheAddComponent(DBIDMateriaux);
                     formateriaux.ShowDialog();
                 }

@@ -17,6 +17,7 @@ internal sealed class Utilisateur : IDisposable
         private readonly Timer timer = new Timer { Interval = 100 };
         private readonly DateTime limite = DateTime.Now.AddMinutes(2);
         private Exception erreur;
+        private readonly List<Form> repondues = new List<Form>();
 
         public Utilisateur()
         {
@@ -30,16 +31,19 @@ internal sealed class Utilisateur : IDisposable
             return this;
         }
 
-        /** Répond OK à la boîte de message suivante */
+        /** Répond OK à la boîte de message suivante (et la referme tant qu'elle reste à l'écran : sous Mono,
+         *  une fermeture demandée pendant que la boîte s'affiche peut se perdre) */
         public Utilisateur MessageOK()
         {
-            etapes.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("MessageBox"), f => f.Close()));
+            etapes.Enqueue(Tuple.Create<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("MessageBox"), f => { repondues.Add(f); f.Close(); }));
             return this;
         }
 
         private void Tic(object sender, EventArgs e)
         {
             Form[] ouvertes = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+            foreach (Form boite in ouvertes.Where(repondues.Contains))
+                boite.BeginInvoke((MethodInvoker)boite.Close);
             if (DateTime.Now > limite)
             {
                 erreur = erreur ?? new TimeoutException(etapes.Count + " étape(s) non jouée(s)");
