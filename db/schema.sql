@@ -437,6 +437,30 @@ INSERT INTO GENERAL_SETTINGS (ID, APPVERSION, DBVERSION, NomSoc, TypeSoc, TVA, N
 VALUES (1, 20190604, 1, 'Entreprise Exemple', 'SRL', 'BE0000000000', 'Exemple', 'Utilisateur', 'info@demo.example', '0470000000',
   'Rue Exemple', '1', '0000', 'Exempleville', 'Belgique', 'Banque Exemple', 'BE00 0000 0000 0000', '10', 1, 1);
 
+-- Textes des mails et des courriers (myTextLibrary lit TEXT_LIBRARY par CLE, FrmConfig les montre et
+-- les modifie par ID) ; TEXT_LIBRARY_BACKUP en garde la version d'origine pour Réinitialiser.
+INSERT INTO TEXT_LIBRARY (ID, CLE, TEXTE) VALUES
+  (1, 'MailDevisTitleDefaultMessage', 'Votre devis #NUMERO_DEVIS#'),
+  (2, 'MailDevisDefaultMessage', 'Bonjour #TITRE# #NAME#,\r\n\r\nVeuillez trouver ci-joint notre devis n° #NUMERO_DEVIS#, valable du #DATEDEBUTVALIDITE# au #DATEFINVALIDITE#.\r\nIl est également consultable en ligne : #DOC_URL#\r\n#DEVISFASTREDUC##6PCATTEST#\r\nNous restons à votre disposition pour toute question.'),
+  (3, 'MailDevisFastReducLine', '\r\nEn acceptant ce devis avant le #DATEFASTREDUC#, vous bénéficiez d''une réduction de #PCFASTREDUC# %, soit un montant de #MTVACFASTREDUC# € TVAC.\r\n'),
+  (4, 'MailDevis6PCAttestationLine', '\r\nLe taux de TVA de 6 % est appliqué sous réserve de l''attestation signée par vos soins : montant de #MTVAC6PC# € TVAC. Sans attestation, la TVA de 21 % s''applique : montant de #MTVAC21PC# € TVAC.\r\n'),
+  (5, 'MailRappelDevisTitleDefaultMessage', 'Rappel : votre devis #NUMERO_DEVIS#'),
+  (6, 'MailDevisRappel01DefaultMessage', 'Bonjour #TITRE# #NAME#,\r\n\r\nNous vous avons transmis notre devis n° #NUMERO_DEVIS#, valable jusqu''au #DATEFINVALIDITE#.\r\nAvez-vous pu en prendre connaissance ? Nous sommes à votre disposition pour en discuter.'),
+  (7, 'MailDevisRappel02DefaultMessage', 'Bonjour #TITRE# #NAME#,\r\n\r\nNotre devis n° #NUMERO_DEVIS# arrive à échéance le #DATEFINVALIDITE#.\r\nPour en bénéficier, merci de nous le retourner signé avant cette date.'),
+  (8, 'CourrierDevisTitleDefaultMessage', 'Rappel concernant notre devis'),
+  (9, 'CourrierDevisDefaultMessage', '#TITRE# #SURNAME# #NAME#,\r\n\r\nNous nous permettons de revenir vers vous au sujet de notre devis n° #NUMERO_DEVIS# du #DATEDEBUTVALIDITE#, valable jusqu''au #DATEFINVALIDITE#.\r\nNous restons à votre disposition pour tout renseignement complémentaire.'),
+  (10, 'PourAccordMessage', 'Pour accord, date et signature du client précédées de la mention « lu et approuvé » :'),
+  (11, 'MailFactureTitleDefaultMessage', 'Votre facture #NUMERO_FACTURE#'),
+  (12, 'MailFactureDefaultMessage', 'Bonjour #TITRE# #NAME#,\r\n\r\nVeuillez trouver ci-joint notre facture n° #NUMERO_FACTURE# du #DATEFACTURATION#, d''un montant de #MONTANTTVAC# € TVAC, payable au plus tard le #DATEECHEANCE#.\r\nElle est également consultable en ligne : #DOC_URL#'),
+  (13, 'MailRappelFactureTitleDefaultMessage', 'Rappel de paiement'),
+  (14, 'MailRappelFactureDefaultMessage', 'Bonjour #TITRE# #NAME#,\r\n\r\nSauf erreur de notre part, notre facture n° #NUMERO_FACTURE# du #DATEFACTURATION#, d''un montant de #MONTANTTVAC# € TVAC, échue le #DATEECHEANCE#, reste impayée.\r\nNous vous remercions de bien vouloir procéder à son règlement dans les meilleurs délais. Si le paiement a été effectué entre-temps, veuillez ne pas tenir compte de ce rappel.'),
+  (15, 'CourrierRappelFactureDefaultMessage', '#TITRE# #SURNAME# #NAME#,\r\n\r\nSauf erreur de notre part, notre facture n° #NUMERO_FACTURE# du #DATEFACTURATION#, d''un montant de #MONTANTTVAC# € TVAC, échue le #DATEECHEANCE#, reste impayée.\r\nNous vous prions de bien vouloir procéder à son règlement dans les meilleurs délais. Si le paiement a été effectué entre-temps, veuillez ne pas tenir compte de ce courrier.'),
+  (16, 'MailFactureConditionsGenerales', 'Nos conditions générales sont consultables à l''adresse #URL_COND_GEN#'),
+  (17, 'MentionsLegales', 'Facture payable dans les #JOURS# jours à compter de sa date. Tout retard de paiement pourra entraîner des frais de rappel.'),
+  (18, 'Signature', 'Avec nos salutations distinguées,\r\nLa direction'),
+  (19, 'Footer', 'Nous vous remercions de votre confiance.');
+INSERT INTO TEXT_LIBRARY_BACKUP (ID, CLE, TEXTE) SELECT ID, CLE, TEXTE FROM TEXT_LIBRARY;
+
 INSERT INTO TYPE_MATERIAUX (ID, Type) VALUES
   (1, 'Base'),
   (2, 'Fini'),

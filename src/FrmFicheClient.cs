@@ -733,7 +733,7 @@ namespace ValvoTo
 				// AFFICHE LE CONTENU
 				for (int j = 1; j < DGVCAddrChantier.Columns.Count; j++) {
 					if (DGVCAddrChantier.Columns [j].Visible) {
-						Receipt = Receipt + DGVCAddrChantier.Rows [i].Cells [j].Value.ToString().Replace(":", " ").PadRight (27) + " : ";
+						Receipt = Receipt + Convert.ToString(DGVCAddrChantier.Rows [i].Cells [j].Value).Replace(":", " ").PadRight (27) + " : ";
 					} // END IF
 				}
 			} // END FOR

@@ -91,6 +91,7 @@ namespace ValvoTo
             { "DateRappelNotifLate", "Rappel à 15 jours" },
             { "DateNotif", "Date" },
             { "TypeNotif", "Type" },
+            { "IDClientToRappel", "Client" },
 
             // Options (GENERAL_SETTINGS)
             { "APPVERSION", "Version" },

@@ -46,13 +46,15 @@ internal sealed class Utilisateur : IDisposable
                 boite.BeginInvoke((MethodInvoker)boite.Close);
             if (DateTime.Now > limite)
             {
-                erreur = erreur ?? new TimeoutException(etapes.Count + " étape(s) non jouée(s)");
+                erreur = erreur ?? new TimeoutException(etapes.Count + " étape(s) non jouée(s), à l'écran : "
+                        + string.Join(", ", ouvertes.Select(f => f.GetType().Name + " « " + f.Text + " »")));
                 if (ouvertes.Length > 0) ouvertes.Last().Close();
                 return;
             }
             if (etapes.Count == 0) return;
-            Form fenetre = ouvertes.LastOrDefault(etapes.Peek().Item1);
-            if (fenetre == null) return;
+            // Seulement la fenêtre du dessus (la dernière ouverte) : pas celle qu'un dialogue modal recouvre encore
+            Form fenetre = ouvertes.LastOrDefault();
+            if (fenetre == null || !fenetre.Enabled || !etapes.Peek().Item1(fenetre)) return;
             Action<Form> action = etapes.Dequeue().Item2;
             fenetre.BeginInvoke((MethodInvoker)delegate
             {
