@@ -13,9 +13,9 @@ namespace ValvoTo.Tests
         public FormulairesTests() { Base.Connecter(); }
 
         [Fact]
-        public void LesFichesDevisFactureConfigurationSOuvrentAvecLeursImages()
+        public void LaModificationDUnePrestationDeDevisSOuvreAvecSesImages()
         {
-            // Un client avec un chantier, un devis (un poste, une prestation matériau) et sa facture
+            // Un client avec un chantier, un devis (un poste, une prestation matériau)
             string marque = Guid.NewGuid().ToString("N").Substring(0, 8);
             string client = Base.Exec("INSERT INTO CLIENT (Titre, Nom, Prenom, AdrFactRue, AdrFactNo, AdrFactCP, AdrFactLoc, TVA) VALUES ('M.', @n, 'Jean', 'Rue des Tests', '7', '4000', 'Liège', '')",
                 "@n", "Formulaire" + marque).ToString();
@@ -25,35 +25,15 @@ namespace ValvoTo.Tests
             string poste = Base.Exec("INSERT INTO DEVIS_POSTE (IDDevis, Libelle, DescriptionDevis, PosteOptionOrdre) VALUES (@d, 'Poste cuisine', '', 1)", "@d", devis).ToString();
             long mat = Base.Exec("INSERT INTO MATERIAUX (Libelle, IDTypeUnite, PrixVente, Marque, Description) VALUES ('Évier', 1, 100, '', '')");
             string prest = Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MAT (IDMateriaux, IDPoste, Nombre, PrixVente, TVA, PrestationOrdre) VALUES (@m, @p, 1, 100, 21, 1)", "@m", mat, "@p", poste).ToString();
-            string facture = Base.Exec("INSERT INTO FACTURE (IDDevis, IDClient, NumeroFacture, DateFacturation, DateEcheance, TypeFacture, PCsurTotal, TexteLibre, MontantHTVA, MontantTVAC) " +
-                "VALUES (@d, @c, @num, '2024-05-02', '2024-06-01', 1, 100, '', 100, 121)", "@d", devis, "@c", client, "@num", "F-" + marque).ToString();
 
-            // Ouverts comme le programme les ouvre (mêmes constructeurs et arguments que leurs appelants)
+            // Ouvert comme FrmFicheDevis l'ouvre (même constructeur et arguments) ; les autres formulaires sont
+            // ouverts par les tests de leurs travaux
             var formulaires = new List<KeyValuePair<string, Func<Form>>>
             {
-                Paire("FrmFicheDevis", () => new FrmFicheDevis(client, devis)),
-                Paire("FrmFicheFacture", () => new FrmFicheFacture(client, devis, facture, true)),
-                Paire("FrmFicheFactureWithoutDevis", () => new FrmFicheFactureWithoutDevis(client, devis, facture, true)),
-                Paire("FrmConfig", () => new FrmConfig()),
                 Paire("FrmModifPrestationInDevis", () => new FrmModifPrestationInDevis(prest, "DEVIS_POSTE_PREST_MAT", "Matériaux", "Évier")),
-                Paire("FrmAddPrestationInDevis", () => new FrmAddPrestationInDevis(poste, "", "DEVIS_POSTE_PREST_", "21")),
-                Paire("FrmListing", () => new FrmListing("Listing du devis", false)),
-                Paire("FrmFicheAdresseChantier", () => new FrmFicheAdresseChantier("", client)),
-                Paire("FrmMailingDevis", () => new FrmMailingDevis(devis + ";", true)),
-                Paire("FrmFicheClient", () => new FrmFicheClient(client)),
             };
 
             Verifier(formulaires);
-        }
-
-        [Fact]
-        public void LesStatistiquesSOuvrent()
-        {
-            Verifier(new List<KeyValuePair<string, Func<Form>>>
-            {
-                Paire("FrmCompta", () => new FrmCompta()),
-                Paire("FrmStatClients", () => new FrmStatClients()),
-            });
         }
 
         private static void Verifier(List<KeyValuePair<string, Func<Form>>> formulaires)
