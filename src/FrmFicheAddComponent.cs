@@ -270,7 +270,7 @@ namespace ValvoTo
 
                     if (this.DGVListObjComponents.Columns[j].Visible)
                     {
-                        retour += this.DGVListObjComponents.Rows[i].Cells[j].Value.ToString().Replace(":", " ").PadRight(27) + " : ";
+                        retour += Convert.ToString(this.DGVListObjComponents.Rows[i].Cells[j].Value).Replace(":", " ").PadRight(27) + " : ";
                     }
 
                 }

@@ -690,7 +690,7 @@ namespace ValvoTo
 				// AFFICHE LE CONTENU
 				for (int j = 1; j < DGVListObjDevis.Columns.Count; j++) {
 					if (DGVListObjDevis.Columns [j].Visible) {
-						Receipt = Receipt + DGVListObjDevis.Rows [i].Cells [j].Value.ToString().Replace(":", " ").PadRight (27) + " : ";
+						Receipt = Receipt + Convert.ToString(DGVListObjDevis.Rows [i].Cells [j].Value).Replace(":", " ").PadRight (27) + " : ";
 					} // END IF
 				}
 			} // END FOR
@@ -775,7 +775,7 @@ namespace ValvoTo
 				// AFFICHE LE CONTENU
 				for (int j = 1; j < DGVListObjFacture.Columns.Count; j++) {
 					if (DGVListObjFacture.Columns [j].Visible) {
-						Receipt = Receipt + DGVListObjFacture.Rows [i].Cells [j].Value.ToString().Replace(":", " ").PadRight (27) + " : ";
+						Receipt = Receipt + Convert.ToString(DGVListObjFacture.Rows [i].Cells [j].Value).Replace(":", " ").PadRight (27) + " : ";
 					} // END IF
 				}
 			} // END FOR

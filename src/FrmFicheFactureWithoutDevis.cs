@@ -2062,7 +2062,7 @@ namespace ValvoTo
                 {
                     if (DGVListObjHistoricFactures.Columns[j].Visible)
                     {
-                        strValue += DGVListObjHistoricFactures.Rows[i].Cells[j].Value.ToString().Replace(":", " ").PadRight(27) + " : ";
+                        strValue += Convert.ToString(DGVListObjHistoricFactures.Rows[i].Cells[j].Value).Replace(":", " ").PadRight(27) + " : ";
                     }
                 }
             }

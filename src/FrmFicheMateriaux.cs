@@ -605,7 +605,7 @@ namespace ValvoTo
                 {
                     if (this.DGVListObjComponents.Columns[j].Visible)
                     {
-                        _Result += (this.DGVListObjComponents.Rows[i].Cells[j].Value.ToString()).Replace(":", " ").PadRight(27) + " : ";
+                        _Result += Convert.ToString(this.DGVListObjComponents.Rows[i].Cells[j].Value).Replace(":", " ").PadRight(27) + " : ";
                     }
                 }
             }

@@ -442,7 +442,7 @@ namespace ValvoTo
                 {
                     if (this.DGVListObj.Columns[j].Visible)
                     {
-                        strData += this.DGVListObj.Rows[i].Cells[j].Value.ToString().Replace(":", " ").PadRight(15) + " : ";
+                        strData += Convert.ToString(this.DGVListObj.Rows[i].Cells[j].Value).Replace(":", " ").PadRight(15) + " : ";
                     }
                 }
             }

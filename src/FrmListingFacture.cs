@@ -418,7 +418,7 @@ namespace ValvoTo
             { // pour toutes les colonnes du tableau de données
                 if (DGVListObj.Columns[j].Visible)
                 {
-                    strResult += DGVListObj.Rows[i].Cells[j].Value.ToString().Replace(":", " ").PadRight(15) + " : ";
+                    strResult += Convert.ToString(DGVListObj.Rows[i].Cells[j].Value).Replace(":", " ").PadRight(15) + " : ";
                 }
             }
 
