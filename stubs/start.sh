@@ -14,8 +14,8 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 # La langue du programme (LANG plus bas) : sans elle, Xlib ne lit pas les lettres accentuées tapées
 locale -a | grep -qix 'fr_BE.utf8' || localedef -i fr_BE -f UTF-8 fr_BE.UTF-8
-lpstat -r >/dev/null 2>&1 || service cups start >/dev/null
-for _ in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.1; done
+lpstat -r 2>/dev/null | grep -qx "scheduler is running" || service cups start >/dev/null
+for _ in $(seq 50); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" && break; sleep 0.1; done
 if ! lpstat -p PDF >/dev/null 2>&1; then
   lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF
 fi
