@@ -292,8 +292,11 @@ namespace ValvoTo.Tests
         [Fact]
         public void LeListingTexteSImprimeEnPdfEtSExporteEnExcel()
         {
-            Base.Exec("INSERT INTO MATERIAUX (Reference, Libelle, IDTypeMateriaux, IDTypeUnite, PrixAchat, PCMarge) VALUES ('MF9999', @l, 2, 1, 12.5, 20)", "@l", "Sable" + marque);
-            string pdfs = "/root/PDF", xls = Path.Combine(Application.StartupPath, "data", "xls");
+            // Numérotée comme le programme numérote un matériau fini (MF-nnnn)
+            string reference = RefMgr.getNewNumeroMateriauxFini();
+            Base.Exec("INSERT INTO MATERIAUX (Reference, Libelle, IDTypeMateriaux, IDTypeUnite, PrixAchat, PCMarge) VALUES (@r, @l, 2, 1, 12.5, 20)", "@r", reference, "@l", "Sable" + marque);
+            // cups-pdf écrit dans ~/PDF de l'utilisateur qui imprime
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), xls = Path.Combine(Application.StartupPath, "data", "xls");
             Directory.CreateDirectory(pdfs);
             DateTime debut = DateTime.Now.AddSeconds(-1);
             string listing = null;
@@ -333,13 +336,13 @@ namespace ValvoTo.Tests
 
             Assert.Contains("Sable" + marque, listing);
             string classeur = Directory.GetFiles(xls, "*Listing.xls").Select(File.ReadAllText).Single(t => t.Contains("Sable" + marque));
-            Assert.Contains("<Data ss:Type=\"String\">MF9999</Data>", classeur);
+            Assert.Contains("<Data ss:Type=\"String\">" + reference + "</Data>", classeur);
             string pdf = null;
             for (int i = 0; i < 100 && pdf == null; i++, Thread.Sleep(300))
                 pdf = new DirectoryInfo(pdfs).GetFiles("*.pdf").Where(x => x.LastWriteTime >= debut && x.Length > 0).Select(x => x.FullName).FirstOrDefault();
             Assert.NotNull(pdf);
             Process texte = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.Contains("MF9999", texte.StandardOutput.ReadToEnd());
+            Assert.Contains(reference, texte.StandardOutput.ReadToEnd());
         }
 
         [Fact]

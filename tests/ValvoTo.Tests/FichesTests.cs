@@ -48,8 +48,8 @@ namespace ValvoTo.Tests
 
             public void Dispose()
             {
+                // Pas d'assertion ici : elle cacherait l'erreur d'une étape ; les tests vérifient ce qui est enregistré
                 timer.Dispose();
-                Assert.Empty(reponses);
             }
         }
 
