@@ -1,8 +1,11 @@
 // Aide commune des tests : pointe le programme sur le serveur de remplacement (identifiant "demo")
 // et met des lignes en base avec de vrais paramètres.
 using System;
+using System.Linq;
+using DocumentFormat.OpenXml.Packaging;
 using MySqlConnector;
 using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -49,6 +52,13 @@ namespace ValvoTo.Tests
         {
             using (MySqlConnection cnx = Ouvrir())
                 return Commande(cnx, sql, paires).ExecuteScalar();
+        }
+
+        /** Le texte d'un document Word, un paragraphe par ligne */
+        internal static string TexteDocx(string fichier)
+        {
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(fichier, false))
+                return string.Join("\n", doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
         }
     }
 }

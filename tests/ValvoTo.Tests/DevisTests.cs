@@ -47,48 +47,12 @@ namespace ValvoTo.Tests
                 "@c", client, "@a", chantier, "@num", "D-" + marque + "-1", "@d", debut, "@f", fin, "@r1", rappel1, "@r2", rappel2, "@e", etat);
         }
 
-        /** Clique un bouton ou un élément de barre d'outils d'une fenêtre, trouvé par son champ */
-        private static void Bouton(Form f, string nom)
-        {
-            object b = f.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
-            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
-            else ((Button)b).PerformClick();
-        }
-
         /** Laisse passer les messages de l'écran jusqu'à ce que la condition tienne (5 s au plus) */
         private static bool Attendre(Func<bool> condition)
         {
             DateTime limite = DateTime.Now.AddSeconds(5);
             while (!condition() && DateTime.Now < limite) Application.DoEvents();
             return condition();
-        }
-
-        /** Répond OK à chaque boîte de message, en la refermant tant qu'elle reste à l'écran
-         *  (sous Mono, une fermeture qui arrive à l'ouverture de la boîte peut être perdue) */
-        private sealed class Messages : IDisposable
-        {
-            private readonly Timer timer = new Timer { Interval = 100 };
-
-            public Messages()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static string TexteDocx(string fichier)
-        {
-            using (WordprocessingDocument doc = WordprocessingDocument.Open(fichier, false))
-                return string.Join("\n", doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
         }
 
         [Fact]
@@ -109,15 +73,15 @@ namespace ValvoTo.Tests
                     {
                         ComboBox clients = Controle<ComboBox>(f, "CBClient");
                         clients.SelectedItem = clients.Items.Cast<object>().Single(i => i.ToString().Contains("Du" + marque + "pont"));
-                        Bouton(f, "TSBSave");
-                        Bouton(f, "BTAddPost");
+                        Cliquer(f, "TSBSave");
+                        Cliquer(f, "BTAddPost");
                         Controle<TableLayoutPanel>(f, "TLPDevisPostesOptions").Controls.OfType<myButton>().Single(b => b.Text == "AJOUTER PRESTATION").PerformClick();
-                        Bouton(f, "TSBClose");
+                        Cliquer(f, "TSBClose");
                     })
                     .Dans<FrmAddPosteOptionInDevis>(d =>
                     {
                         Controle<TextBox>(d, "TBLibelle").Text = "Salle de bains";
-                        Bouton(d, "TSBSave");
+                        Cliquer(d, "TSBSave");
                     })
                     .Dans<FrmAddPrestationInDevis>(d =>
                     {
@@ -126,7 +90,7 @@ namespace ValvoTo.Tests
                         liste = Attendre(() => Lignes(grille).Any(l => l.Contains(reference)));
                         CliquerCellule(grille, 2, Lignes(grille).FindIndex(l => l.Contains(reference)));
                         Controle<NumericUpDown>(d, "NumNombre").Value = 3;
-                        Bouton(d, "BTClose");
+                        Cliquer(d, "BTClose");
                     }))
                     Controle<Button>(fenetre, "button3").PerformClick();
             }
@@ -192,7 +156,7 @@ namespace ValvoTo.Tests
                 {
                     DataGridView grille = Controle<DataGridView>(f, "DGVListObj");
                     grille.Rows[Lignes(grille).FindIndex(l => l.Contains("D-" + marque))].Cells[colonne].Value = true;
-                    Bouton(f, bouton);
+                    Cliquer(f, bouton);
                     f.Close();
                 })))
                     Controle<Button>(fenetre, "BTRappelDevis").PerformClick();
@@ -208,11 +172,11 @@ namespace ValvoTo.Tests
         {
             long devis = DevisARappeler("");
 
-            RappelDepuisLEcranDesRappels("DGVCB_COURRIER", "TSBRappelCourrier", u => u.Dans<FrmCourrierDevis>(c => { Bouton(c, "TSBSend"); c.Close(); }));
+            RappelDepuisLEcranDesRappels("DGVCB_COURRIER", "TSBRappelCourrier", u => u.Dans<FrmCourrierDevis>(c => { Cliquer(c, "TSBSend"); c.Close(); }));
 
             Assert.Equal<object>(DateTime.Today, Base.Scalar("SELECT DateRappelCourrier FROM DEVIS WHERE ID = @d", "@d", devis));
             string lettre = Directory.GetFiles(Path.Combine(Path.GetTempPath(), "ValvoTo", "data", "temp"), "document_*.docx")
-                .Select(TexteDocx).Single(t => t.Contains("D-" + marque));
+                .Select(Base.TexteDocx).Single(t => t.Contains("D-" + marque));
             Assert.Contains("M. Jean Du" + marque + "pont", lettre);
             Assert.Contains("notre devis n° D-" + marque + "-1 du " + DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy") + ", valable jusqu'au " + DateTime.Today.AddDays(20).ToString("dd/MM/yyyy"), lettre);
         }
@@ -225,7 +189,7 @@ namespace ValvoTo.Tests
 
             RappelDepuisLEcranDesRappels("DGVCB_MAIL", "TSBRappelMail", u => u.Dans<FrmMailingDevis>(m =>
             {
-                Bouton(m, "TSBSend");
+                Cliquer(m, "TSBSend");
                 if (m.Visible) m.Close(); // resté ouvert : le mail n'est pas parti
             }));
 
@@ -258,7 +222,7 @@ namespace ValvoTo.Tests
                     .Dans<FrmFicheDevis>(f =>
                     {
                         adresse = Controle<ComboBox>(f, "CBChantier").Text;
-                        Bouton(f, "TSBSave");
+                        Cliquer(f, "TSBSave");
                         f.Close();
                     }))
                     Controle<Button>(fenetre, "BTListingClient").PerformClick();
@@ -281,26 +245,26 @@ namespace ValvoTo.Tests
 
             // La fiche du devis, comme le listing des devis l'ouvre ; la facture, comme la fiche la crée
             using (new Utilisateur()
-                .Dans<FrmFicheDevis>(f => { Bouton(f, "BTAddPost"); Bouton(f, "TSBCreateFacture"); })
+                .Dans<FrmFicheDevis>(f => { Cliquer(f, "BTAddPost"); Cliquer(f, "TSBCreateFacture"); })
                 .Dans<FrmAddPosteOptionInDevis>(d =>
                 {
                     Controle<TextBox>(d, "TBLibelle").Text = "Cuisine";
                     Controle<TextBox>(d, "TBDescription").Text = "Pose des meubles hauts";
                     Controle<CheckBox>(d, "CKBShowDescriptionFacture").Checked = true;
-                    Bouton(d, "TSBSave");
+                    Cliquer(d, "TSBSave");
                 })
                 .Dans<FrmFicheFacture>(f =>
                 {
                     ComboBox types = Controle<ComboBox>(f, "CBTypeFacture");
                     types.SelectedItem = types.Items.Cast<object>().Single(i => i.ToString() == "Solde");
-                    Bouton(f, "TSBSave");
+                    Cliquer(f, "TSBSave");
                     f.Close();
                 }))
                 new FrmFicheDevis(client.ToString(), devis.ToString()).ShowDialog();
 
             // Comme l'aperçu de FrmFicheFacture
             object facture = Base.Scalar("SELECT ID FROM FACTURE WHERE IDDevis = @d", "@d", devis);
-            string texte = TexteDocx(docxMgr.generateDocxForFacture(FactureGenerator.getFacture(facture.ToString()), false, false, false, true));
+            string texte = Base.TexteDocx(docxMgr.generateDocxForFacture(FactureGenerator.getFacture(facture.ToString()), false, false, false, true));
             Assert.Contains("Cuisine\nTotal HTVA: 0€\nPose des meubles hauts", texte);
         }
     }

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
+using static ValvoTo.Tests.Ihm;
+
 namespace ValvoTo.Tests
 {
     /** Les dialogues ouverts par les fiches (sous Xvfb) : poste ou option d'un devis, ordre des postes,
@@ -30,11 +32,6 @@ namespace ValvoTo.Tests
             long chantier = Base.Exec("INSERT INTO ADRESSE_CHANTIER (IDClient, AdrChantRue, AdrChantNo, AdrChantCP, AdrChantLocalite) VALUES (@c, 'Rue du Chantier', '3', '4000', 'Liège')", "@c", client);
             return Base.Exec("INSERT INTO DEVIS (IDClient, IDAddresseChantier, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast) " +
                 "VALUES (@c, @a, @num, '2024-03-01', '2024-04-01', 21, '', 0, 0, '', '2024-03-01')", "@c", client, "@a", chantier, "@num", "D-" + marque);
-        }
-
-        private static T Champ<T>(object o, string nom)
-        {
-            return (T)o.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         /** Les formulaires de WinForms vivent dans un fil STA */
@@ -69,13 +66,6 @@ namespace ValvoTo.Tests
             minuterie.Dispose();
             if (erreur != null) throw new Exception("Dans le dialogue " + typeof(T).Name, erreur);
             Assert.True(vu, typeof(T).Name + " ne s'est pas ouvert");
-        }
-
-        private static void Cliquer(object frm, string bouton)
-        {
-            object b = Champ<object>(frm, bouton);
-            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
-            else ((Button)b).PerformClick();
         }
 
         private static List<string> Libelles(long devis)

@@ -44,18 +44,9 @@ namespace ValvoTo.Tests
         /** Clique un bouton de barre d'outils (ToolStripItem) ou un bouton nommé, n'importe où dans la fenêtre */
         private static void Cliquer(Control racine, string nom)
         {
-            ToolStripItem item = Tous(racine).OfType<ToolStrip>().Select(t => t.Items[nom]).FirstOrDefault(x => x != null);
+            ToolStripItem item = Controles(racine).OfType<ToolStrip>().Select(t => t.Items[nom]).FirstOrDefault(x => x != null);
             if (item != null) item.PerformClick();
             else Controle<Button>(racine, nom).PerformClick();
-        }
-
-        private static IEnumerable<Control> Tous(Control c)
-        {
-            foreach (Control e in c.Controls)
-            {
-                yield return e;
-                foreach (Control x in Tous(e)) yield return x;
-            }
         }
 
         /** Les points d'une série d'un graphique : étiquette -> valeur */
@@ -73,7 +64,7 @@ namespace ValvoTo.Tests
                 if (!f.GetType().FullName.Contains("MessageBox")) throw new Exception("Attendu une boîte de message, vu " + f.Text);
                 if (texte != null) texte[0] = Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f));
                 string[] noms = bouton == DialogResult.Yes ? new[] { "yes", "oui" } : new[] { "ok" };
-                Button b = Tous(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == bouton || noms.Contains(x.Text.Replace("&", "").ToLowerInvariant()));
+                Button b = Controles(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == bouton || noms.Contains(x.Text.Replace("&", "").ToLowerInvariant()));
                 if (b != null) b.PerformClick(); else f.Close();
             });
         }
@@ -214,7 +205,7 @@ namespace ValvoTo.Tests
             int id = Convert.ToInt32(Base.Scalar("SELECT ID FROM TEXT_LIBRARY WHERE CLE = @c", "@c", cle));
             string defaut = (string)Base.Scalar("SELECT TEXTE FROM TEXT_LIBRARY_BACKUP WHERE CLE = @c", "@c", cle);
             string montre = null, reinitialise = null;
-            Func<Form, myTextBox> texte = f => Tous(Controle<TableLayoutPanel>(f, "TLPContainerTextes")).OfType<myTextBox>().Single(t => t.ID == id);
+            Func<Form, myTextBox> texte = f => Controles(Controle<TableLayoutPanel>(f, "TLPContainerTextes")).OfType<myTextBox>().Single(t => t.ID == id);
 
             MainWindow fenetre = Demarrer();
             try
@@ -222,7 +213,7 @@ namespace ValvoTo.Tests
                 // Onglet Options : la banque ; onglet Textes : l'objet du mail de rappel de devis
                 using (new Utilisateur().Dans<FrmConfig>(f =>
                     {
-                        Tous(Controle<TableLayoutPanel>(f, "TLPContainerOptions")).OfType<myTextBox>().Single(t => t.DBColumnName == "NomBanque").Text = "Banque " + marque;
+                        Controles(Controle<TableLayoutPanel>(f, "TLPContainerOptions")).OfType<myTextBox>().Single(t => t.DBColumnName == "NomBanque").Text = "Banque " + marque;
                         montre = texte(f).Text;
                         texte(f).Text = "Relance " + marque + " devis #NUMERO_DEVIS#";
                         Cliquer(f, "tsbSave");
@@ -241,7 +232,7 @@ namespace ValvoTo.Tests
                 using (new Utilisateur().Dans<FrmConfig>(f =>
                     {
                         Controle<TabControl>(f, "tabCtrlMain").SelectedIndex = 1;
-                        Tous(Controle<TableLayoutPanel>(f, "TLPContainerTextes")).OfType<myButton>().Single(b => b.DBColumnName == cle).PerformClick();
+                        Controles(Controle<TableLayoutPanel>(f, "TLPContainerTextes")).OfType<myButton>().Single(b => b.DBColumnName == cle).PerformClick();
                         reinitialise = texte(f).Text;
                         Cliquer(f, "tsbSave");
                     })
@@ -314,7 +305,7 @@ namespace ValvoTo.Tests
                         minuterie.Tick += (s, e) =>
                         {
                             Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !(x is FrmListing) && x.GetType().Assembly == typeof(Form).Assembly);
-                            Button ok = d == null ? null : Tous(d).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                            Button ok = d == null ? null : Controles(d).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
                             if (ok == null) return;
                             minuterie.Stop();
                             ok.PerformClick();

@@ -43,12 +43,6 @@ namespace ValvoTo.Tests
             return devis;
         }
 
-        private static string TexteDocx(string fichier)
-        {
-            using (WordprocessingDocument doc = WordprocessingDocument.Open(fichier, false))
-                return string.Join("\n", doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
-        }
-
         [Fact]
         public void LeDevisEnDocxReprendClientPostePrestationsEtTotaux()
         {
@@ -57,7 +51,7 @@ namespace ValvoTo.Tests
             // Comme FrmMailingDevis : passage par Word, logos en tête et pied
             string fichier = docxMgr.generateDocxForDevis(DevisGenerator.getDevis(devis.ToString()), false, true);
 
-            string texte = TexteDocx(fichier);
+            string texte = Base.TexteDocx(fichier);
             Assert.Contains("M. Dupont" + marque + " Jean", texte);
             Assert.Contains("Rue des Tests 7", texte);
             Assert.Contains("D-" + marque, texte);
@@ -74,7 +68,7 @@ namespace ValvoTo.Tests
             long devis = NouveauDevis(NouveauClient(), 0);
 
             // Comme l'aperçu de FrmFicheDevis
-            string texte = TexteDocx(docxMgr.generateDocxForDevis(DevisGenerator.getDevis(devis.ToString()), false, false, false, true));
+            string texte = Base.TexteDocx(docxMgr.generateDocxForDevis(DevisGenerator.getDevis(devis.ToString()), false, false, false, true));
 
             Assert.Contains("Carrelage gris", texte);
             Assert.DoesNotContain("Prix Unitaire", texte);
@@ -98,7 +92,7 @@ namespace ValvoTo.Tests
             // Comme l'aperçu de FrmFicheFacture : le DocX de la facture
             string fichier = docxMgr.generateDocxForFacture(FactureGenerator.getFacture(facture.ToString()), false, false, false, true);
 
-            string texte = TexteDocx(fichier);
+            string texte = Base.TexteDocx(fichier);
             Assert.Contains("FACTURE", texte);
             Assert.Contains("M. Dupont" + marque + " Jean", texte);
             Assert.Contains("F-" + marque, texte);

@@ -21,24 +21,6 @@ namespace ValvoTo.Tests
         // Une par test ; le X garde ces numéros hors des séries D-/F-<année> que RefMgr numérote
         private readonly string marque = "X" + Guid.NewGuid().ToString("N").Substring(0, 7);
 
-        private static T Champ<T>(object o, string nom)
-        {
-            return (T)o.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Cliquer(Form f, string bouton)
-        {
-            object b = Champ<object>(f, bouton);
-            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
-            else ((Button)b).PerformClick();
-        }
-
-        private static string TexteDocx(string fichier)
-        {
-            using (WordprocessingDocument doc = WordprocessingDocument.Open(fichier, false))
-                return string.Join("\n", doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
-        }
-
         /** Un client et son adresse de chantier */
         private long NouveauClient(string email, out long chantier)
         {
@@ -114,26 +96,6 @@ namespace ValvoTo.Tests
             // Le remplaçant est un processus à part : ses lignes peuvent arriver après le retour
             System.Threading.Thread.Sleep(1000);
             return File.Exists(journal) ? File.ReadAllLines(journal).Select(l => l.Trim('"')).ToList() : new List<string>();
-        }
-
-        /** Répond OK aux boîtes de message tant qu'il vit, en insistant tant qu'une boîte reste ouverte :
-         *  sous Mono, un Close arrivé pendant qu'elle s'affiche peut se perdre (Utilisateur.MessageOK n'essaie qu'une fois) */
-        private sealed class Repondeur : IDisposable
-        {
-            private readonly Timer timer = new Timer { Interval = 200 };
-            private readonly HashSet<Form> vues = new HashSet<Form>();
-
-            public Repondeur()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName.Contains("MessageBox")).ToList())
-                        if (!vues.Add(f)) f.Close();
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
         }
 
         /** Coche la case (colonne) de la facture dans la grille des rappels */
@@ -214,7 +176,7 @@ namespace ValvoTo.Tests
             long unite = Base.Exec("INSERT INTO TYPE_UNITE_MATERIAUX (Libelle) VALUES ('forfait')");
 
             List<string> word = null, pdf;
-            using (new Repondeur())
+            using (new Messages())
                 pdf = Ouverts("VALVOTO_OUVERTURES", () => word = Ouverts("VALVOTO_WINWORD_LOG", () => DepuisMainWindow("BTNewFactureSansDevis", u => u
                     .Dans<FrmFicheFactureWithoutDevis>(f =>
                     {
@@ -254,7 +216,7 @@ namespace ValvoTo.Tests
             // Aperçue : le PDF ouvert par le bureau ; imprimée : figée, son document ouvert dans Word
             Assert.EndsWith(".pdf", pdf.Single(o => o.Contains("facture_" + numero + "_")));
             Assert.Equal(1, Convert.ToInt32(Base.Scalar("SELECT Locked FROM FACTURE WHERE IDClient = @c", "@c", client)));
-            string texte = TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
+            string texte = Base.TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
             Assert.Contains("Poste plomberie", texte);
             Assert.Contains("Reparation fuite", texte);
             Assert.Contains("M. Ver" + marque + "hagen Jean", texte);
@@ -270,7 +232,7 @@ namespace ValvoTo.Tests
             long facture = FactureSansDevis(client, chantier, numero, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(-15));
 
             List<string> word;
-            using (new Repondeur())
+            using (new Messages())
                 word = Ouverts("VALVOTO_WINWORD_LOG", () => DepuisMainWindow("BTRappelFacture", u => u
                     .Dans<FrmFicheRappelFacture>(f =>
                     {
@@ -295,8 +257,8 @@ namespace ValvoTo.Tests
             Assert.Contains("Rappel de paiement", eml);
             Assert.Contains("facture_" + numero + "_", eml);
             // Le courrier de rappel, puis la facture, ouverts dans Word pour l'impression
-            Assert.Contains("notre facture n° " + numero + " du " + DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), TexteDocx(word.Single(o => o.Contains("document_"))));
-            Assert.Contains("Poste cuisine", TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_"))));
+            Assert.Contains("notre facture n° " + numero + " du " + DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), Base.TexteDocx(word.Single(o => o.Contains("document_"))));
+            Assert.Contains("Poste cuisine", Base.TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_"))));
         }
 
         [Fact]
@@ -326,7 +288,7 @@ namespace ValvoTo.Tests
             Assert.Equal(2, word.Count);
             foreach (string numero in listees)
             {
-                string texte = TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
+                string texte = Base.TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_")));
                 Assert.Contains(numero, texte);
                 Assert.Contains("Poste cuisine", texte);
                 Assert.Contains("M. Ver" + marque + "hagen Jean", texte);

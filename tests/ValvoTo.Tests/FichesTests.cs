@@ -86,11 +86,6 @@ namespace ValvoTo.Tests
             Assert.NotEqual(-1, liste.SelectedIndex);
         }
 
-        private static void Cliquer(Form fiche, string bouton)
-        {
-            fiche.Controls.OfType<ToolStrip>().SelectMany(b => b.Items.Find(bouton, true)).Single().PerformClick();
-        }
-
         /** Un choix d'un menu déroulant de la barre */
         private static ToolStripItem Menu(ToolStrip barre, string nom)
         {
@@ -131,7 +126,7 @@ namespace ValvoTo.Tests
                         Case(f, 5).Text = "Matériaux SA";
                         Case(f, 13).Text = "Namur";
                         Case(f, 17).Text = "21";
-                        Cliquer(f, "TSBSave");
+                        Outil(f, "TSBSave");
                     });
             }
             finally
@@ -184,7 +179,7 @@ namespace ValvoTo.Tests
                     Case(f, 11).Text = "12";
                     Case(f, 12).Text = "5000";
                     Case(f, 13).Text = "Namur";
-                    Cliquer(f, "TSBClose");
+                    Outil(f, "TSBClose");
                 });
             }
             finally
@@ -225,7 +220,7 @@ namespace ValvoTo.Tests
                                 Case(a, 4).Text = "4500";
                                 Case(a, 5).Text = "Huy";
                                 Donnees(a).OfType<myComboBox>().Single(b => b.ID == 7).SelectedIndex = 1;
-                                Cliquer(a, "TSBClose");
+                                Outil(a, "TSBClose");
                             });
                         });
                     });
@@ -253,28 +248,28 @@ namespace ValvoTo.Tests
                     Ouvrir<FrmListingPrestations>(() => Controle<Button>(fenetre, "BTMatMo").PerformClick(), l =>
                     {
                         // MATERIAUX : 2 Libelle, 3 type (Fini, Composé), 4 unité, 5 prix d'achat, 6 marge
-                        Ouvrir<FrmFicheMateriaux>(() => Cliquer(l, "BTAddMat"), m =>
+                        Ouvrir<FrmFicheMateriaux>(() => Outil(l, "BTAddMat"), m =>
                         {
                             Case(m, 2).Text = "Dalle " + marque + " béton";
                             Choisir(m, 3, "Fini");
                             Choisir(m, 4, "m2 " + marque);
                             Donnees(m).OfType<myNumUpDown>().ElementAt(0).Value = 100;
                             Donnees(m).OfType<myNumUpDown>().ElementAt(1).Value = 20;
-                            Cliquer(m, "TSBClose");
+                            Outil(m, "TSBClose");
                         });
                         // MAINOEUVRE : 2 Libelle, 3 unité, 4 prix unitaire
-                        Ouvrir<FrmFicheMO>(() => Cliquer(l, "BTAddMO"), o =>
+                        Ouvrir<FrmFicheMO>(() => Outil(l, "BTAddMO"), o =>
                         {
                             Case(o, 2).Text = "Pose " + marque + " carrelage";
                             Choisir(o, 3, "h " + marque);
                             Donnees(o).OfType<NumericUpDown>().Single().Value = 45.5m;
-                            Cliquer(o, "TSBClose");
+                            Outil(o, "TSBClose");
                         });
-                        Ouvrir<FrmFicheLocation>(() => Cliquer(l, "TSBAddLoc"), o =>
+                        Ouvrir<FrmFicheLocation>(() => Outil(l, "TSBAddLoc"), o =>
                         {
                             Case(o, 2).Text = "Échafaudage " + marque + " mobile";
                             Donnees(o).OfType<myNumUpDown>().ElementAt(0).Value = 30;
-                            Cliquer(o, "TSBClose");
+                            Outil(o, "TSBClose");
                         });
 
                         ToolStrip outils = Controle<ToolStrip>(l, "toolStrip1");
@@ -312,7 +307,7 @@ namespace ValvoTo.Tests
                 // « Ajouter un sous-composant » enregistre le nouveau matériau (message), puis « Sélectionner » demande confirmation
                 using (new Boites(OK, Oui, OK))
                     Ouvrir<FrmListingPrestations>(() => Controle<Button>(fenetre, "BTMatMo").PerformClick(), l =>
-                        Ouvrir<FrmFicheMateriaux>(() => Cliquer(l, "BTAddMat"), m =>
+                        Ouvrir<FrmFicheMateriaux>(() => Outil(l, "BTAddMat"), m =>
                         {
                             Case(m, 2).Text = "Mortier " + marque + " maison";
                             Choisir(m, 3, "Composé");

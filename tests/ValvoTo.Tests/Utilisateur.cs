@@ -71,8 +71,44 @@ internal sealed class Utilisateur : IDisposable
         }
     }
 
+    /** Répond OK à chaque boîte de message, en la refermant tant qu'elle reste à l'écran
+     *  (sous Mono, une fermeture qui arrive à l'ouverture de la boîte peut être perdue) */
+    internal sealed class Messages : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+
+        public Messages()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    f.Close();
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
     internal static class Ihm
     {
+        /** Un champ (contrôle, bouton...) d'une fenêtre, par son nom */
+        internal static T Champ<T>(object o, string nom)
+        {
+            return (T)o.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /** Clique le bouton (ou le bouton de barre d'outils) que la fenêtre garde sous ce nom */
+        internal static void Cliquer(object fenetre, string bouton)
+        {
+            object b = Champ<object>(fenetre, bouton);
+            if (b is ToolStripItem) ((ToolStripItem)b).PerformClick();
+            else ((Button)b).PerformClick();
+        }
+
         internal static T Controle<T>(Control parent, string nom) where T : Control
         {
             return (T)parent.Controls.Find(nom, true).Single();
@@ -109,7 +145,8 @@ internal sealed class Utilisateur : IDisposable
             Controles(fenetre).OfType<ToolStrip>().SelectMany(t => t.Items.Find(nom, true)).Single().PerformClick();
         }
 
-        private static IEnumerable<Control> Controles(Control parent)
+        /** Tous les contrôles contenus, à toute profondeur */
+        internal static IEnumerable<Control> Controles(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controles(c)));
         }
