@@ -169,7 +169,7 @@ namespace ValvoTo
                         add = false;
                         foreach(string t in tvas)
                         {
-                            if(t.Contains(pr.DEVIS_POSTE_PREST_MAT_TVA))
+                            if(t == pr.DEVIS_POSTE_PREST_MAT_TVA)
                             {
                                 add = true;
                             }
@@ -211,7 +211,7 @@ namespace ValvoTo
                         add = false;
                         foreach (string t in tvas)
                         {
-                            if (t.Contains(pr.DEVIS_POSTE_PREST_MAT_TVA))
+                            if (t == pr.DEVIS_POSTE_PREST_MAT_TVA)
                             {
                                 add = true;
                             }
