@@ -867,7 +867,7 @@ namespace ValvoTo
 
 		public static decimal calculateSoldeForFactureTVACWithReduc(String DBIDFacture, String DBIDDevis)
 		{
-			string query = "SELECT SUM(FACTURE.MontantTVAC* (100-FACTURE.Reduction)/100) * ((100-FACTURE.PCReducFastAccepted)/100) FROM FACTURE WHERE FACTURE.ID<>'" + SqlEscape(DBIDFacture) + "' AND FACTURE.IDDevis='" + SqlEscape(DBIDDevis) + "'";
+			string query = "SELECT SUM(FACTURE.MontantTVAC* (100-FACTURE.Reduction)/100 * ((100-FACTURE.PCReducFastAccepted)/100)) FROM FACTURE WHERE FACTURE.ID<>'" + SqlEscape(DBIDFacture) + "' AND FACTURE.IDDevis='" + SqlEscape(DBIDDevis) + "'";
 			string result = SQLQuery.FnExecSelectQuery(query, 0).Replace("|", "").Replace(";", "").Replace(".", ",");
 
 			if (!result.Contains("ERROR WARNING CONNECTION LOST"))
