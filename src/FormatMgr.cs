@@ -8,7 +8,7 @@ namespace ValvoTo
     {
         public static object FnFormatNumber(DataGridViewCell p)
         {
-            if (p.Value == (object)"")
+            if (p.Value == null || p.Value == DBNull.Value || p.Value == (object)"")
             { return ""; }
 
             String containseuro = "";
