@@ -80,8 +80,7 @@ namespace ValvoTo
             LBLData[indexIDClient].Visible = TBData[indexIDClient].Visible = false;
             LBLData[indexActive].Visible = TBData[indexActive].Visible = false;         
             
-            // The form reloads from the database each time it is activated, so returning to it
-            // replaces unsaved edits with the stored row.
+            // The form loads from the database when it is first activated.
             Activated += new EventHandler(FrmFicheClient_Activated);
         }
         /// <summary>
@@ -101,6 +100,7 @@ namespace ValvoTo
         }
         private void FrmFicheClient_Activated(object sender, EventArgs e)
         {
+            Activated -= new EventHandler(FrmFicheClient_Activated);
             refreshView();
         }
         private void refreshView()
@@ -202,6 +202,11 @@ namespace ValvoTo
 
         private bool FnSaveClient()
         {
+            // '|' separates the values read back by refreshView, so it becomes a space in each field.
+            foreach (myTextBox tb in TBData.Where(tb => tb != null))
+            {
+                tb.Text = tb.Text.Replace('|', ' ');
+            }
            
 
             if (DBIDAddrChantier == "")
