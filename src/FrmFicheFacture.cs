@@ -362,14 +362,14 @@ namespace ValvoTo
                 }
                 else
                 {
-                    this.MontantFactureHTVAWithReduc = FactureMgr.getMontantFactureHTVA(DBIDFacture);
-                    this.MontantFactureTVAC = FactureMgr.getMontantFactureTVAC(DBIDFacture);
+                    this.MontantFactureHTVAWithReduc = FactureMgr.getMontantFactureHTVAWithReduc(this.DBIDFacture);
+                    this.MontantFactureTVACWithReduc = FactureMgr.getMontantFactureTVACWithReduc(this.DBIDFacture);
                 }
             }
             else
             {
-                this.MontantFactureHTVAWithReduc = FactureMgr.getMontantFactureHTVAWithoutRecalculation(this.DBIDFacture);
-                this.MontantFactureTVACWithReduc = FactureMgr.getMontantFactureTVACWithoutRecalculation(this.DBIDFacture);
+                this.MontantFactureHTVAWithReduc = FactureMgr.getMontantFactureHTVAWithReducWithoutRecalculation(this.DBIDFacture);
+                this.MontantFactureTVACWithReduc = FactureMgr.getMontantFactureTVACWithReducWithoutRecalculation(this.DBIDFacture);
             }
 
             TBMontantFactureHTVA.Text = "TOTAL HTVA:" + FormatMgr.FnFormatNumber(this.MontantFactureHTVAWithReduc);
@@ -1287,7 +1287,7 @@ namespace ValvoTo
                         sqlB = sqlB + " , ";
                     }
                     string idPrest = DBposte.Split(';')[j];
-                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
+                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant.ToString().Replace(",", ".") + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
 
 
                 }
@@ -1368,7 +1368,7 @@ namespace ValvoTo
                         sqlB = sqlB + " , ";
                     }
                     string idPrest = DBposte.Split(';')[j];
-                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
+                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant.ToString().Replace(",", ".") + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
 
 
                 }
@@ -1525,7 +1525,7 @@ namespace ValvoTo
                         sqlB = sqlB + " , ";
                     }
                     string idPrest = DBposte.Split(';')[j];
-                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
+                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant.ToString().Replace(",", ".") + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
 
 
                 }
@@ -1597,7 +1597,7 @@ namespace ValvoTo
                         sqlB = sqlB + " , ";
                     }
                     string idPrest = DBposte.Split(';')[j];
-                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
+                    sqlB = sqlB + " ( NULL, '" + DBIDFacture + "', '" + idPrest + "', '" + PCofTotalMontant.ToString().Replace(",", ".") + "', " + "'0'" + " , '" + lastIDPosteFActure + "') ";
 
 
                 }
@@ -2052,6 +2052,7 @@ namespace ValvoTo
                 DBIDDevis = "";
                 if (CBDevis.Text != "")
                 {
+                    DBIDDevis = ((myCBItem)CBDevis.SelectedItem).getID();
                     FnLoadFicheFacture();
                     BTShowDevis.Enabled = true;
                 }
@@ -2088,26 +2089,26 @@ namespace ValvoTo
             if (SQLQuery.FnExecDeleteQuery(sql1) && SQLQuery.FnExecDeleteQuery(sql2) && SQLQuery.FnExecDeleteQuery(sql))
             {
 
-
+                bool succAddPresttoDB = true;
                 if (CBTypeFacture.Text.ToLower().Contains("acompte"))
                 {
-                    FnAddPrestationInFactureAcompteInter(showPopupOK);
+                    succAddPresttoDB = FnAddPrestationInFactureAcompteInter(showPopupOK);
                 }
                 else
                 if (CBTypeFacture.Text.ToLower().Contains("inter"))
                 {
-                    FnAddPrestationInFactureAcompteInter(showPopupOK);
+                    succAddPresttoDB = FnAddPrestationInFactureAcompteInter(showPopupOK);
                 }
                 else
                     if (CBTypeFacture.Text.ToLower().Contains("solde"))
                 {
-                    FnAddPrestationInFactureSolde(showPopupOK);
+                    succAddPresttoDB = FnAddPrestationInFactureSolde(showPopupOK);
                 }
                 if (refreshScreen)
                 {
                     refreshFactureView();
                 }
-                return true;
+                return succAddPresttoDB;
             }
             else
             {
