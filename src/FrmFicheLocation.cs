@@ -153,6 +153,7 @@ namespace ValvoTo
 
         private void FrmFicheClient_Activated(object sender, EventArgs e)
         {
+            this.Activated -= new EventHandler(FrmFicheClient_Activated);
             refreshView();
         }
 
