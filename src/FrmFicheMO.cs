@@ -89,7 +89,7 @@ namespace ValvoTo
             }
 
             // Actualisation à l'ouverture du formulaire
-            this.Activated += FrmFicheClient_Activated;
+            this.Shown += FrmFicheClient_Activated;
         }
 
         private void FrmFicheClient_Activated(object sender, EventArgs e)
@@ -219,6 +219,11 @@ namespace ValvoTo
             #region initialisation_Enregistrer_Fiche_format_sql            
             if (DBIDMO == "") // Nouvelle Main d'oeuvre
             {
+                if (CBData[indexIDTypeUnite].SelectedItem == null)
+                {
+                    MessageBox.Show("La Main d'oeuvre n'a pas pu être enregistrée, veuillez choisir un type d'unité", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
                 TBData[indexReference].Text = RefMgr.getNewNumeroMainOeuvre();               
 
                 string sql = @" INSERT INTO `MAINOEUVRE` (`ID`, `Reference`, `Libelle`, `IDTypeUnite`, `PrixUnitaire`) VALUES (NULL, '"+ TBData[indexReference].Text + "', '" + TBData[indexLibelle].Text.Replace(":", " ") + "', '" + ((myCBItem)CBData[indexIDTypeUnite].SelectedItem).getID() + "', '" + NumPrix.Value.ToString().Replace(',', '.') + "')";
@@ -228,7 +233,6 @@ namespace ValvoTo
                 if (retID >= 0)
                 {
                     DBIDMO = retID.ToString();
-                    DBIDMO = "CLEAR"; // On reset la fiche
                     MessageBox.Show("Main d'oeuvre enregistrée", "Information",MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return true;
                 }
@@ -275,7 +279,9 @@ namespace ValvoTo
                 }
             }
             #endregion
-            FnSaveClient();
+            bool nouvelle = DBIDMO == "";
+            if (FnSaveClient() && nouvelle)
+                DBIDMO = "CLEAR"; // On reset la fiche
             refreshView();
         }
 
