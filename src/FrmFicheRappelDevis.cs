@@ -121,6 +121,8 @@ namespace ValvoTo
             indexCheckBoxCourrier = 0;
             indexDateRappelCourrier = 0;
             indexDateRappelMailSent01 = 0;
+            indexDateRappelMailSent02 = 0;
+            indexAddressEMail = 0;
 
             int indexDateDebutValidite = 0;
             int indexDateFinValidite = 0;
@@ -300,6 +302,7 @@ namespace ValvoTo
         {
             string EmailAddressList = "";
             string DEVISList = "";
+            DGVListObj.EndEdit();
 
             for (int index = 0; index < DGVListObj.Rows.Count; index++)
             {
@@ -330,6 +333,7 @@ namespace ValvoTo
         {
             string addressList = "";
             string idList = "";
+            DGVListObj.EndEdit();
 
             for (int index = 0; index < DGVListObj.Rows.Count; index++)
             {
