@@ -263,6 +263,7 @@ namespace ValvoTo
         {
             string EMailTO = "";
             string idRappelsToSend = "";
+            DGVListObj.EndEdit();
             // The reminder ids are gathered as a ';'-terminated list, e.g. "12;15;". Only this id
             // list is handed to the mail dialog.
             for (int i = 0; i < DGVListObj.Rows.Count; i++)
@@ -290,6 +291,7 @@ namespace ValvoTo
         {
             string ClientID = "";
             string RappelID = "";
+            DGVListObj.EndEdit();
             for (int i = 0; i < DGVListObj.Rows.Count; i++)
             {
                 if (DGVListObj.Rows[i].Cells[indexCheckBoxCourrier].Value != null)
