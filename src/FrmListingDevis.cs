@@ -196,7 +196,7 @@ namespace ValvoTo
             _TYPE_LISTING = _LISTING_DEVIS_TERMINES;
 
 
-            string strQuery = "SELECT DEVIS.ID as IdDevis, DEVIS.IDClient as IdClient, DEVIS.NumeroDevis, CLIENT.Nom, CLIENT.Prenom, DEVIS.DateDebutValidite, DEVIS.DateFinValidite, " + _SQL_CALCUL_MTVAC + ", DEVIS.Accepte, DEVIS.EtatDevis FROM DEVIS, CLIENT WHERE DEVIS.IDClient=CLIENT.ID AND DEVIS.Active='1' AND DEVIS.EtatDevis='" + _DEVIS_TRAVAUX_TERMINES_DB_VALUE + "_' " +
+            string strQuery = "SELECT DEVIS.ID as IdDevis, DEVIS.IDClient as IdClient, DEVIS.NumeroDevis, CLIENT.Nom, CLIENT.Prenom, DEVIS.DateDebutValidite, DEVIS.DateFinValidite, " + _SQL_CALCUL_MTVAC + ", DEVIS.Accepte, DEVIS.EtatDevis FROM DEVIS, CLIENT WHERE DEVIS.IDClient=CLIENT.ID AND DEVIS.Active='1' AND DEVIS.EtatDevis='" + _DEVIS_TRAVAUX_TERMINES_DB_VALUE + "' " +
                                            " AND DEVIS.DateDebutValidite>='" + dtpYear.Value.ToString("yyyy-MM-dd") + "' AND DEVIS.DateDebutValidite < '" + dtpYear.Value.AddYears(1).ToString("yyyy-MM-dd") + "' " +
                                 " AND  DEVIS.NumeroDevis LIKE 'D%__' " +
                       " ORDER BY DEVIS.NumeroDevis DESC ;";
@@ -376,7 +376,7 @@ namespace ValvoTo
                     {
                         strQuery = strQuery + " AND ";
                     }
-                    strQuery = strQuery + " " + LBLData[((myTextBox)(obj)).ID].DBColumnName + " LIKE '%__" + TransformToSQLCompatible.RemoveWrongChar(obj.Text) + "%__' ";
+                    strQuery = strQuery + " " + LBLData[((myTextBox)(obj)).ID].DBColumnName + " LIKE '%" + TransformToSQLCompatible.RemoveWrongChar(obj.Text) + "%' ";
                 }
             }
             if (!strQuery.Contains("WHERE"))
