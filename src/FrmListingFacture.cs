@@ -106,7 +106,7 @@ namespace ValvoTo
 
         void dtpYear_ValueChanged(object sender, EventArgs e)
         {
-            FnSearchQuery();
+            refreshView();
         }
 
         private void TBData_Leave(object sender, EventArgs e)
@@ -333,7 +333,7 @@ namespace ValvoTo
 
         private void FnSearchQuery()
         {
-            string strQueryConstruct = "SELECT FACTURE.ID as IdFacture, CLIENT.ID as IdClient, DEVIS.ID as IdDevis, FACTURE.NumeroFacture , DEVIS.NumeroDevis, CLIENT.Nom, CLIENT.Prenom,FACTURE.Paye, FACTURE.DateFacturation, FACTURE.DateEcheance, FACTURE.MontantTVAC * (100-FACTURE.Reduction)/100 * (100-FACTURE.PCReducFastAccepted)/100 as MTVAC, TYPE_FACTURE.Type FROM FACTURE, DEVIS, CLIENT , TYPE_FACTURE  ";
+            string strQueryConstruct = "SELECT FACTURE.ID as IdFacture, CLIENT.ID as IdClient, DEVIS.ID as IdDevis, FACTURE.NumeroFacture , DEVIS.NumeroDevis, CLIENT.Nom, CLIENT.Prenom,FACTURE.Paye, FACTURE.DateFacturation, FACTURE.DateEcheance, CASE WHEN FACTURE.PCSurTotal='100' THEN FACTURE.MontantTVAC ELSE FACTURE.MontantTVAC * (100-FACTURE.Reduction)/100 * (100-FACTURE.PCReducFastAccepted)/100 END as MTVAC, TYPE_FACTURE.Type FROM FACTURE, DEVIS, CLIENT , TYPE_FACTURE  ";
 
             foreach (Control c in TLPData.Controls)
             {
@@ -349,7 +349,7 @@ namespace ValvoTo
                         strQueryConstruct += " AND ";
                     }
 
-                    strQueryConstruct += " " + LBLData[((myTextBox)c).ID].DBColumnName + " LIKE '%__" + TransformToSQLCompatible.RemoveWrongChar(c.Text) + "%__' ";
+                    strQueryConstruct += " " + LBLData[((myTextBox)c).ID].DBColumnName + " LIKE '%" + TransformToSQLCompatible.RemoveWrongChar(c.Text) + "%' ";
                 }
             }
             if( !strQueryConstruct.Contains("WHERE"))
