@@ -19,6 +19,7 @@ namespace ValvoTo
         /// the life of the process.
         /// </summary>
         private static string _SEARCH_STRING = "";
+        private bool refreshErrorShown = false;
 
         int indexIDMat = 0;
         private string DBIDClient = "";  //id of the client in the database (empty if new)
@@ -60,6 +61,11 @@ namespace ValvoTo
 
         private void FrmListPrest_Activated(object sender, EventArgs e)
         {
+            if (refreshErrorShown)
+            {
+                refreshErrorShown = false;
+                return;
+            }
             this.refreshView(current_Type_listing, _SEARCH_STRING);
         }
         private void refreshView(int typeListing, string searchString)
@@ -135,6 +141,7 @@ namespace ValvoTo
             catch (Exception ex)
             {
                 // On any failure the full exception text is shown and the grid is left cleared.
+                refreshErrorShown = true;
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -142,7 +149,7 @@ namespace ValvoTo
         private void DGVListObj_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // A header click gives RowIndex -1 and opens nothing.
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 && !this.DGVListObj.Rows[e.RowIndex].IsNewRow)
             {
                 string idPresta = this.DGVListObj.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (this.current_Type_listing == _TYPE_MATERIAUX)
@@ -239,7 +246,7 @@ namespace ValvoTo
                 {
                     if (DGVListObj.Columns[col].Visible)
                     {
-                        strText = strText +  DGVListObj.Rows[rowInd].Cells[col].Value.ToString().Replace(":", " ").PadRight(27).Substring(0, 27) + " : ";
+                        strText = strText +  Convert.ToString(DGVListObj.Rows[rowInd].Cells[col].Value).Replace(":", " ").PadRight(27).Substring(0, 27) + " : ";
                     }
                 }
             }
@@ -328,9 +335,9 @@ namespace ValvoTo
             // causes no reload.
             if (TSBSearch.TextLength >= 2)
             {
-                // The raw text is kept for later refreshes, while this query uses the text passed
-                // through RemoveWrongChar.
-                _SEARCH_STRING = TSBSearch.Text;
+                // The text passed through RemoveWrongChar is kept for later refreshes and used by
+                // this query.
+                _SEARCH_STRING = TransformToSQLCompatible.RemoveWrongChar(TSBSearch.Text);
                 this.refreshView(current_Type_listing, TransformToSQLCompatible.RemoveWrongChar(TSBSearch.Text));
 
             }
