@@ -196,8 +196,8 @@ namespace ValvoTo
 
                     CountRappel = RappelsMgr.getCountNewRappelDevisToNotification() + RappelsMgr.getCountNewRappelFactureToNotification();
 
-                    // The late-15-days list below is read only when the quote or invoice count is
-                    // above zero.
+                    // The quote and invoice lists below are read only when their count is above
+                    // zero. The late-15-days list is read every time.
                     if (CountRappel > 0)
                     {
 
@@ -285,6 +285,7 @@ namespace ValvoTo
                             // The euro sign follows the formatted amount.
                             NotifMgr.addNewNotifFacture(Text + "€", IdFacture);
                         }
+                    }
 
 
                         /*
@@ -294,13 +295,13 @@ namespace ValvoTo
                         */
 
                         string ListNewRappelFactureLate15Days = RappelsMgr.getListNewRappelFactureLate15DaysToNotification();
-                        semicolonNew = ";";
+                        string semicolonLate = ";";
                         // The count rule is the same as for the quote list.
-                        CountOccurNew = (ListNewRappelFactureLate15Days.Length - ListNewRappelFactureLate15Days.Replace(semicolonNew, "").Length) / semicolonNew.Length;
+                        int CountOccurLate = (ListNewRappelFactureLate15Days.Length - ListNewRappelFactureLate15Days.Replace(semicolonLate, "").Length) / semicolonLate.Length;
 
 
                         //afficher chaque notif
-                        for (int i = 0; i < CountOccurNew; i++)
+                        for (int i = 0; i < CountOccurLate; i++)
                         {
                             string Text = "FACTURE (retard 15 jours):";
                             
@@ -318,7 +319,6 @@ namespace ValvoTo
 
                             NotifMgr.addNewNotifFactureLate15Days(Text + "€", IdFacture);
                         }
-                    }
 
                     NotifCreated = true;
                 }
