@@ -114,7 +114,7 @@ namespace ValvoTo
         private bool FnSave()
         {
             string table = FnGetTable();
-            // le corps du POST n'est pas encodé: les caractères qui casseraient la requête sont retirés
+            // les caractères qui casseraient la requête ou la réponse sont retirés
             string libelle = SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(TBLibelle.Text));
             string description = SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(TBDescription.Text));
             int show = myBoolParser.Parse(CKBShowDescriptionFacture.Checked);

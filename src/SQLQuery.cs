@@ -44,7 +44,7 @@ namespace ValvoTo
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQuerySelectID.php");
 
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -52,13 +52,13 @@ namespace ValvoTo
             myHttpWRequest.ContentLength = data.Length; //la taille du 
             myHttpWRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
 
-            //Open up request stream and send your POST data to the specified uri
-            using (Stream stream = myHttpWRequest.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
             try
             {
+                //Open up request stream and send your POST data to the specified uri
+                using (Stream stream = myHttpWRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 //Send your request to the server
                 HttpWebResponse myHttpWResponse = (HttpWebResponse)myHttpWRequest.GetResponse();
 
@@ -103,21 +103,21 @@ namespace ValvoTo
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQuerySelectXML.php");
 
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
             myHttpWRequest.ContentType = "application/x-www-form-urlencoded"; //Le content type
             myHttpWRequest.ContentLength = data.Length; //la taille du 
             myHttpWRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
-            //Open up request stream and send your POST data to the specified uri
-            using (Stream stream = myHttpWRequest.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
 
             try
             {
+                //Open up request stream and send your POST data to the specified uri
+                using (Stream stream = myHttpWRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 //Send your request to the server
                 HttpWebResponse myHttpWResponse = (HttpWebResponse)myHttpWRequest.GetResponse();
 
@@ -163,7 +163,7 @@ namespace ValvoTo
                 HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQuerySelect.php");
 
                 //SETTING de la requête
-                String paramInfo = "&myQuery=" + myQuery;
+                String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
                 byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
                 myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -233,7 +233,7 @@ namespace ValvoTo
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQuerySelect.php");
 
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -241,13 +241,13 @@ namespace ValvoTo
             myHttpWRequest.ContentLength = data.Length; //la taille du 
             myHttpWRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
 
-            //Open up request stream and send your POST data to the specified uri
-            using (Stream stream = myHttpWRequest.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
             try
             {
+                //Open up request stream and send your POST data to the specified uri
+                using (Stream stream = myHttpWRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 //Send your request to the server
                 HttpWebResponse myHttpWResponse = (HttpWebResponse)myHttpWRequest.GetResponse();
 
@@ -290,7 +290,7 @@ namespace ValvoTo
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQuerySelectHeader.php");
 
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -298,13 +298,13 @@ namespace ValvoTo
             myHttpWRequest.ContentLength = data.Length; //la taille du 
             myHttpWRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
 
-            //Open up request stream and send your POST data to the specified uri
-            using (Stream stream = myHttpWRequest.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
             try
             {
+                //Open up request stream and send your POST data to the specified uri
+                using (Stream stream = myHttpWRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 //Send your request to the server
                 HttpWebResponse myHttpWResponse = (HttpWebResponse)myHttpWRequest.GetResponse();
 
@@ -349,7 +349,7 @@ namespace ValvoTo
             //Declaration de la requête
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQueryInsert.php");
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
 
@@ -396,7 +396,7 @@ namespace ValvoTo
             //Declatation de la requête
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQueryInsertReturnID.php");
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -447,7 +447,7 @@ namespace ValvoTo
             //Declatation de la requête
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQueryCount.php");
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -455,13 +455,13 @@ namespace ValvoTo
             myHttpWRequest.ContentLength = data.Length; //la taille du 
             myHttpWRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322; .NET CLR 2.0.50727)";
 
-            //Open up request stream and send your POST data to the specified uri
-            using (Stream stream = myHttpWRequest.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
             try
             {
+                //Open up request stream and send your POST data to the specified uri
+                using (Stream stream = myHttpWRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
                 //Send your request to the server
                 HttpWebResponse myHttpWResponse = (HttpWebResponse)myHttpWRequest.GetResponse();
 
@@ -507,7 +507,7 @@ namespace ValvoTo
             //Declaration de la requête
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQueryUpdate.php");
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE
@@ -551,7 +551,7 @@ namespace ValvoTo
             //Declaration de la requête
             HttpWebRequest myHttpWRequest = (HttpWebRequest)WebRequest.Create(httpPath + "SQL/SQLQueryDelete.php");
             //SETTING de la requête
-            String paramInfo = "&myQuery=" + myQuery;
+            String paramInfo = "&myQuery=" + WebUtility.UrlEncode(myQuery);
             byte[] data = UTF8Encoding.UTF8.GetBytes(paramInfo);
 
             myHttpWRequest.Method = "POST";//HTTP METHOD UTILISE

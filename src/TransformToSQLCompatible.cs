@@ -13,9 +13,8 @@ namespace ValvoTo
         /// L'apostrophe, qui fermerait le texte SQL, devient l'apostrophe typographique (’) : le
         /// français reste lisible, "l'entreprise" donne "l’entreprise". Devient une espace chaque
         /// autre caractère qui casserait la requête ou la réponse : la barre oblique inverse
-        /// (échappement SQL), '&amp;' (coupe le corps du POST, qui n'est pas encodé), '|' et ';'
-        /// (séparateurs des champs et des lignes des réponses) et les caractères de contrôle d'un
-        /// copier-coller (tabulation...). Les retours à la ligne restent.
+        /// (échappement SQL), '|' et ';' (séparateurs des champs et des lignes des réponses) et les
+        /// caractères de contrôle d'un copier-coller (tabulation...). Les retours à la ligne restent.
         /// </summary>
         public static string RemoveWrongChar(string texte)
         {
@@ -26,7 +25,7 @@ namespace ValvoTo
                 {
                     res.Append('\u2019');
                 }
-                else if (c == '\\' || c == '&' || c == '|' || c == ';'
+                else if (c == '\\' || c == '|' || c == ';'
                     || (char.IsControl(c) && c != '\r' && c != '\n'))
                 {
                     res.Append(' ');

@@ -93,8 +93,8 @@ namespace ValvoTo
             // check stops later saves from adding it again.
             if (!TBNotifTexte.Text.ToLower().Contains("extra:") && !TBNotifTexte.Text.ToLower().Contains("extra-"))
                 TBNotifTexte.Text = "EXTRA:" + TBNotifTexte.Text;
-            // Nettoyé comme les autres textes enregistrés : '&' couperait la requête postée, '|' et
-            // ';' la réponse que relit getNotifExtraInfo.
+            // Nettoyé comme les autres textes enregistrés : '|' et ';' couperaient la réponse que
+            // relit getNotifExtraInfo.
             TBNotifTexte.Text = TransformToSQLCompatible.RemoveWrongChar(TBNotifTexte.Text);
 
             // An empty ID means the reminder is not yet stored.

@@ -22,8 +22,8 @@ function fnConnexion()
     return $db;
 }
 
-// Requête postée : le corps "&myQuery=<sql>" n'est pas encodé par le client, PHP le lit comme un
-// formulaire ('+' devient espace, %xx est décodé) ; le client écrit donc 'µ' pour '+'.
+// Requête postée : le corps "&myQuery=<sql>" est un formulaire encodé, que PHP décode ; le SQL du
+// client écrit 'µ' pour '+'.
 function fnRequete()
 {
     $requete = isset($_POST['myQuery']) ? $_POST['myQuery'] : '';

@@ -95,8 +95,8 @@ namespace ValvoTo.Tests
             Poste poste = DevisGenerator.getDevis(devis.ToString()).getListPostes().Single();
             Assert.Equal("POSTE", poste.type_poste);
             Assert.Equal("Poste cuisine", poste.getLibelle());
-            // Texte rendu sûr pour la requête : apostrophe typographique, '&' retiré
-            Assert.Equal("Démontage de l’ancien évier   pose", poste.getDescriptionDevis());
+            // Texte rendu sûr pour la requête : apostrophe typographique ; '&' reste
+            Assert.Equal("Démontage de l’ancien évier & pose", poste.getDescriptionDevis());
         }
 
         [Fact]

@@ -104,8 +104,8 @@ namespace ValvoTo.Tests
                 fenetre.Close();
             }
 
-            // '&' (qui couperait la requête postée) devient une espace
-            string texte = "EXTRA:Commander joints   silicone " + marque;
+            // '&' arrive entier : le corps posté est encodé
+            string texte = "EXTRA:Commander joints & silicone " + marque;
             Assert.Equal(client, Convert.ToInt64(Base.Scalar("SELECT IDDevisToRappel FROM NOTIF WHERE TypeNotif = 5 AND Active = 1 AND Texte = @t", "@t", texte)));
             Assert.Contains(notifications, l => l.Contains(texte));
             Assert.Contains(listes, l => l.Contains(texte) && l.Contains("Cli" + marque) && l.Contains("OUI"));
