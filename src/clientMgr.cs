@@ -49,7 +49,7 @@ namespace ValvoTo
 
       public static int getAmountChildsForAllClients()
         {
-            string query = "SELECT CLIENT.Nom, CLIENT.Prenom, COUNT(*) FROM CLIENT WHERE IDCliParrain=CLIENT.ID ;";
+            string query = "SELECT COUNT(*) FROM CLIENT WHERE IDCliParrain<>0 ;";
 
             return SQLQuery.FnExecSelectCount(query);
            
