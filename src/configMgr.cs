@@ -58,7 +58,7 @@ namespace ValvoTo
         }
  internal static string getFactureInfoCoordonnees()
         {
-            return SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT '\\r'GSM, ' ', email,'\\r', AdrRue,' ', AdrNumero,'\\r', AdrCP, ' ',AdrLoc, ', ',AdrPays FROM GENERAL_SETTINGS");
+            return SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT '\\r', GSM, ' ', email,'\\r', AdrRue,' ', AdrNumero,'\\r', AdrCP, ' ',AdrLoc, ', ',AdrPays FROM GENERAL_SETTINGS");
         }
  internal static string getFactureInfoCoordonneesContact()
         {
