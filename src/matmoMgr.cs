@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace ValvoTo
 {
@@ -62,9 +63,9 @@ namespace ValvoTo
             int ID = 0;
 
             // ID is NULL so the database assigns the key. prixAchat and PCMarge are written with
-            // the current culture's decimal separator. prixVente goes in as the text given.
+            // the invariant culture's decimal separator. prixVente goes in as the text given.
             string strQuery = " INSERT INTO `MATERIAUX` (`ID`, `Reference`, `Libelle`, `IDTypeUnite`, `PrixAchat`, `PCMarge`, `IDTypeMateriaux`,  `PrixVente`) VALUES (NULL, '" + escapeSql(reference) + "','" + escapeSql(lib) + "','"
-                + escapeSql(idTypeUnite) + "','" + prixAchat + "','" + PCMarge + "','" + escapeSql(iDTypeMat) + "' ,'" + escapeSql(prixVente) + "');";
+                + escapeSql(idTypeUnite) + "','" + prixAchat.ToString(CultureInfo.InvariantCulture) + "','" + PCMarge.ToString(CultureInfo.InvariantCulture) + "','" + escapeSql(iDTypeMat) + "' ,'" + escapeSql(prixVente) + "');";
             int IDReturn = SQLQuery.FnExecInsertQueryREturnID(strQuery);
 
             // Any negative result is returned as 0, so callers see 0 when no ID came back.
