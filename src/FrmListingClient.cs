@@ -158,7 +158,7 @@ namespace ValvoTo
                         strQueryConstruct += " AND ";
                     }
 
-                    strQueryConstruct += " " + LBLData[((myTextBox)c).ID].DBColumnName + " LIKE '%__" + SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(c.Text)) + "%__' ";
+                    strQueryConstruct += " " + LBLData[((myTextBox)c).ID].DBColumnName + " LIKE '%" + SqlText.Escape(TransformToSQLCompatible.RemoveWrongChar(c.Text)) + "%' ";
                 }
             }
             if (!strQueryConstruct.Contains("WHERE"))
