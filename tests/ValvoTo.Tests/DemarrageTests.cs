@@ -60,7 +60,7 @@ namespace ValvoTo.Tests
         public void UnClientTrouveParUnMorceauDeSonNomPuisOuvert()
         {
             long client = NouveauClient("");
-            List<string> trouves = null;
+            List<string> trouves = null, entier = null;
             List<string> fiche = null;
 
             MainWindow fenetre = Demarrer();
@@ -69,8 +69,10 @@ namespace ValvoTo.Tests
                 using (new Utilisateur()
                     .Dans<FrmListingClient>(f =>
                     {
-                        Chercher(f, marque);
                         DataGridView grille = Controle<DataGridView>(f, "DGVListObj");
+                        Chercher(f, "Ver" + marque + "hagen");
+                        entier = Lignes(grille);
+                        Chercher(f, marque);
                         trouves = Lignes(grille);
                         CliquerCellule(grille, 1, 0);
                     })
@@ -88,6 +90,8 @@ namespace ValvoTo.Tests
             }
 
             Assert.Equal(client.ToString(), trouves.Single().Split('|')[0].Trim());
+            // Le nom entier aussi
+            Assert.Equal(trouves, entier);
             Assert.Contains("Ver" + marque + "hagen", fiche);
             Assert.Contains("Liège", fiche);
         }

@@ -112,7 +112,7 @@ namespace ValvoTo.Tests
             long client = NouveauClient(out chantier);
             NouveauDevis(client, chantier, 0, Jour(0), Jour(30), Jour(15), Jour(25));
             List<string> listes = null;
-            List<string> trouves = null;
+            List<string> trouves = null, entier = null;
 
             MainWindow fenetre = Demarrer();
             try
@@ -123,6 +123,8 @@ namespace ValvoTo.Tests
                     listes = Lignes(grille);
                     Chercher(f, marque);
                     trouves = Lignes(grille);
+                    Chercher(f, "D-" + marque + "-1");
+                    entier = Lignes(grille);
                     f.Close();
                 }))
                     Controle<Button>(fenetre, "button4").PerformClick();
@@ -135,6 +137,8 @@ namespace ValvoTo.Tests
             Assert.Contains(listes, l => l.Contains("D-" + marque + "-1"));
             Assert.Contains("D-" + marque + "-1 | Du" + marque + "pont | Jean | " + DateTime.Today.ToString("dd-MM-yyyy") + " | " + DateTime.Today.AddDays(30).ToString("dd-MM-yyyy")
                 + " | 266.2€ | NON | EN COURS DE CRÉATION", trouves.Single());
+            // Le numéro entier aussi
+            Assert.Equal(trouves, entier);
         }
 
         /** Un devis prêt dont le premier rappel est passé : il est dans l'écran des rappels */

@@ -112,7 +112,7 @@ namespace ValvoTo.Tests
             long client = NouveauClient("", out chantier);
             string numero = "F-" + marque + "-1";
             Facture(DevisAccepte(client, chantier), client, numero, DateTime.Today, DateTime.Today.AddDays(15));
-            List<string> listes = null, trouves = null;
+            List<string> listes = null, trouves = null, entier = null;
             string ouverte = null;
 
             DepuisMainWindow("BTListFactures", u => u
@@ -120,6 +120,8 @@ namespace ValvoTo.Tests
                 {
                     DataGridView grille = Controle<DataGridView>(f, "DGVListObj");
                     listes = Lignes(grille);
+                    Chercher(f, numero);
+                    entier = Lignes(grille);
                     Chercher(f, marque);
                     trouves = Lignes(grille);
                     CliquerCellule(grille, 3, 0);
@@ -133,6 +135,8 @@ namespace ValvoTo.Tests
 
             Assert.Contains(listes, l => l.Contains(numero) && l.Contains("Ver" + marque + "hagen"));
             Assert.Contains(numero + " | D-" + marque + "-1 | Ver" + marque + "hagen | Jean | NON", trouves.Single());
+            // Le numéro entier aussi
+            Assert.Equal(trouves, entier);
             Assert.Equal(numero, ouverte);
         }
 

@@ -244,7 +244,7 @@ namespace ValvoTo.Tests
             MainWindow fenetre = Demarrer();
             try
             {
-                using (new Boites(OK, OK, OK))
+                using (new Boites(OK, OK, OK, OK))
                     Ouvrir<FrmListingPrestations>(() => Controle<Button>(fenetre, "BTMatMo").PerformClick(), l =>
                     {
                         // MATERIAUX : 2 Libelle, 3 type (Fini, Composé), 4 unité, 5 prix d'achat, 6 marge
@@ -261,6 +261,9 @@ namespace ValvoTo.Tests
                         Ouvrir<FrmFicheMO>(() => Outil(l, "BTAddMO"), o =>
                         {
                             Case(o, 2).Text = "Pose " + marque + " carrelage";
+                            // Sans unité choisie : un message, et la fiche reste ouverte
+                            Outil(o, "TSBClose");
+                            Assert.True(o.Visible);
                             Choisir(o, 3, "h " + marque);
                             Donnees(o).OfType<NumericUpDown>().Single().Value = 45.5m;
                             Outil(o, "TSBClose");

@@ -82,6 +82,11 @@ namespace ValvoTo.Tests
             Assert.Equal(133.6586m, Math.Round(FactureMgr.getMontantFactureTVAC(facture), 4));
             // Puis - 10 % et - 5 % : x 0,9 x 0,95
             Assert.Equal(114.278103m, Math.Round(FactureMgr.getMontantFactureTVACWithReduc(facture), 6));
+
+            // Le solde du devis ôte chaque autre facture avec sa propre réduction rapide : 500 - (100 + 90)
+            string devis = Base.Exec("INSERT INTO DEVIS (MontantTVAC) VALUES (500)").ToString();
+            Base.Exec("INSERT INTO FACTURE (IDDevis, MontantTVAC, PCReducFastAccepted) VALUES (@d, 100, 0), (@d, 100, 10)", "@d", devis);
+            Assert.Equal(310m, FactureMgr.calculateSoldeForFactureTVACWithReduc(facture, devis));
         }
 
         [Fact]
