@@ -61,7 +61,7 @@ namespace ValvoTo
 
             // Activated fires whenever the form regains focus, including after a message box
             // closes, so the list reloads then too.
-            this.Activated += this.FrmFicheClient_Activated;
+            this.Activated += this.FrmFicheAddComponent_Activated;
             this.DGVListObjComponents.CellClick += this.DGVListObjMateriaux_CellClick;
         }
 
@@ -77,7 +77,7 @@ namespace ValvoTo
         {
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheAddComponent_Activated(object sender, EventArgs e)
         {
             this.refreshView();
         }
@@ -187,7 +187,7 @@ namespace ValvoTo
         }
 
 
-        private void FrmFicheClient_Load(object sender, EventArgs e)
+        private void FrmFicheAddComponent_Load(object sender, EventArgs e)
         {
             this.refreshView();
         }
@@ -197,7 +197,7 @@ namespace ValvoTo
             this.Close();
         }
 
-        private bool FnSaveClient()
+        private bool FnSave()
         {
             return true;
         }
@@ -607,7 +607,7 @@ namespace ValvoTo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Ajout composants";
-            this.Load += new EventHandler(this.FrmFicheClient_Load);
+            this.Load += new EventHandler(this.FrmFicheAddComponent_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             ((ISupportInitialize)this.DGVListObjComponents).EndInit();

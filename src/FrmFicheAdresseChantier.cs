@@ -81,7 +81,7 @@ namespace ValvoTo
             LBLData[indexActive].Visible = TBData[indexActive].Visible = false;         
             
             // The form loads from the database when it is first activated.
-            Activated += new EventHandler(FrmFicheClient_Activated);
+            Activated += new EventHandler(FrmFicheAdresseChantier_Activated);
         }
         /// <summary>
         /// Doubles backslashes and single quotes so the value stays inside a single-quoted MySQL
@@ -98,9 +98,9 @@ namespace ValvoTo
         private void TBData_Leave(object sender, EventArgs e)
         {
         }
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheAdresseChantier_Activated(object sender, EventArgs e)
         {
-            Activated -= new EventHandler(FrmFicheClient_Activated);
+            Activated -= new EventHandler(FrmFicheAdresseChantier_Activated);
             refreshView();
         }
         private void refreshView()
@@ -189,7 +189,7 @@ namespace ValvoTo
             }
             if (!nouveauclient)
             {
-                if (FnSaveClient())
+                if (FnSaveAdresseChantier())
                 {
                     Close();
                 }
@@ -200,7 +200,7 @@ namespace ValvoTo
             }
         }
 
-        private bool FnSaveClient()
+        private bool FnSaveAdresseChantier()
         {
             // '|' separates the values read back by refreshView, so it becomes a space in each field.
             foreach (myTextBox tb in TBData.Where(tb => tb != null))
@@ -275,7 +275,7 @@ namespace ValvoTo
             // After an insert it empties the form, and after an update it reloads the stored row.
             if (TBData[indexAdrFactRue].Text.Trim() != "")
             {
-                FnSaveClient();
+                FnSaveAdresseChantier();
                 refreshView();
             }
             else

@@ -489,7 +489,7 @@ namespace ValvoTo
             ((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheDevis_Activated(object sender, EventArgs e)
         {
         }
 

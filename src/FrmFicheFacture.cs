@@ -650,7 +650,7 @@ namespace ValvoTo
         {
             ((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
         }
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheFacture_Activated(object sender, EventArgs e)
         {
 
         }

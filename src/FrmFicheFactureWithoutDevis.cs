@@ -771,7 +771,7 @@ namespace ValvoTo
             ((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheFactureWithoutDevis_Activated(object sender, EventArgs e)
         {
 
         }

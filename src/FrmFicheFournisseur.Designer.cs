@@ -450,7 +450,7 @@ namespace ValvoTo
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.Text = "Fiche Fournisseur";
-			this.Load += new System.EventHandler(this.FrmFicheClient_Load);
+			this.Load += new System.EventHandler(this.FrmFicheFournisseur_Load);
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.SCBackground.Panel1.ResumeLayout(false);

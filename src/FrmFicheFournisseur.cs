@@ -101,7 +101,7 @@ namespace ValvoTo
 			((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
 		}
 
-		void FrmFicheClient_Activated(object sender, EventArgs e)
+		void FrmFicheFournisseur_Activated(object sender, EventArgs e)
 		{
 		}
 		void refreshView()
@@ -210,7 +210,7 @@ namespace ValvoTo
 			}
 		}
 
-		void FrmFicheClient_Load(object sender, EventArgs e)
+		void FrmFicheFournisseur_Load(object sender, EventArgs e)
 		{
 			refreshView();
 		}

@@ -107,7 +107,7 @@ namespace ValvoTo
                     this.NumData[index] = new myNumUpDown();
                     this.NumData[index].Minimum = 0;
                     this.NumData[index].Maximum = 99999;
-                    this.NumData[index].ValueChanged += new EventHandler(FrmFicheMateriaux_TextPrixAchatOrPCMarge_ValueChanged);
+                    this.NumData[index].ValueChanged += new EventHandler(FrmFicheLocation_TextPrixAchatOrPCMarge_ValueChanged);
                     TLPData.Controls.Add(this.NumData[index]);
                 }
                 else
@@ -117,7 +117,7 @@ namespace ValvoTo
 
                     if (index == indexPrixAchat || index == indexPCMarge)
                     {
-                        this.NumData[index].ValueChanged += new EventHandler(FrmFicheMateriaux_TextPrixAchatOrPCMarge_ValueChanged);
+                        this.NumData[index].ValueChanged += new EventHandler(FrmFicheLocation_TextPrixAchatOrPCMarge_ValueChanged);
                     }
                     if (index == indexPrixVente || index == indexReference)//la référence est calculé par l'application.
                     {
@@ -130,19 +130,19 @@ namespace ValvoTo
 
             this.LBLData[0].Visible = this.TBData[0].Visible = false;
             this.TBData[indexActive].Visible = this.LBLData[indexActive].Visible = false;
-            this.Activated += new EventHandler(FrmFicheClient_Activated);
+            this.Activated += new EventHandler(FrmFicheLocation_Activated);
         }
 
         #endregion Constructeurs
 
         #region Méthodes
 
-        private void FrmFicheMateriaux_TextPrixAchatOrPCMarge_ValueChanged(object sender, EventArgs e)
+        private void FrmFicheLocation_TextPrixAchatOrPCMarge_ValueChanged(object sender, EventArgs e)
         {
             this.TBData[indexPrixVente].Text = FnCalculPrixVente().ToString();
         }
 
-        private void FrmFicheMateriaux_SelectedIndexChanged(object sender, EventArgs e)
+        private void FrmFicheLocation_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
@@ -151,9 +151,9 @@ namespace ValvoTo
             ((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheLocation_Activated(object sender, EventArgs e)
         {
-            this.Activated -= new EventHandler(FrmFicheClient_Activated);
+            this.Activated -= new EventHandler(FrmFicheLocation_Activated);
             refreshView();
         }
 
@@ -259,12 +259,12 @@ namespace ValvoTo
                     }
         }
 
-        private void FrmFicheMateriaux_TextPrixAchatORPcMargeChanged(object sender, EventArgs e)
+        private void FrmFicheLocation_TextPrixAchatORPcMargeChanged(object sender, EventArgs e)
         {
             this.TBData[indexPrixVente].Text = FnCalculPrixVente().ToString();
         }
 
-        private void FrmFicheClient_Load(object sender, EventArgs e)
+        private void FrmFicheLocation_Load(object sender, EventArgs e)
         {
             refreshView();
         }
@@ -694,7 +694,7 @@ namespace ValvoTo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Fiche Location";
-            this.Load += new System.EventHandler(this.FrmFicheClient_Load);
+            this.Load += new System.EventHandler(this.FrmFicheLocation_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

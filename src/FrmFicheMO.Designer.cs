@@ -175,7 +175,7 @@ namespace ValvoTo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Fiche Main D\'Oeuvre";
-            this.Load += new System.EventHandler(this.FrmFicheClient_Load);
+            this.Load += new System.EventHandler(this.FrmFicheMO_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);

@@ -89,10 +89,10 @@ namespace ValvoTo
             }
 
             // Actualisation à l'ouverture du formulaire
-            this.Shown += FrmFicheClient_Activated;
+            this.Shown += FrmFicheMO_Shown;
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheMO_Shown(object sender, EventArgs e)
         {
             refreshView();
         }
@@ -179,7 +179,7 @@ namespace ValvoTo
             #endregion
         }
 
-        private void FrmFicheClient_Load(object sender, EventArgs e)
+        private void FrmFicheMO_Load(object sender, EventArgs e)
         {
 
         }
@@ -207,14 +207,14 @@ namespace ValvoTo
             // Si on a renseigné au moins un champ on enregistre sinon on ferme
             if (editcheck == false)
             {
-                if (FnSaveClient())
+                if (FnSaveMO())
                     this.Close();
             }
             else
                 this.Close();
         }
 
-        private bool FnSaveClient()
+        private bool FnSaveMO()
         {
             #region initialisation_Enregistrer_Fiche_format_sql            
             if (DBIDMO == "") // Nouvelle Main d'oeuvre
@@ -280,7 +280,7 @@ namespace ValvoTo
             }
             #endregion
             bool nouvelle = DBIDMO == "";
-            if (FnSaveClient() && nouvelle)
+            if (FnSaveMO() && nouvelle)
                 DBIDMO = "CLEAR"; // On reset la fiche
             refreshView();
         }
@@ -397,7 +397,7 @@ namespace ValvoTo
             if (DBIDMO == "")
             {
                 // On enregistre la fiche avant tout pour établir un numero ID
-                if (FnSaveClient())
+                if (FnSaveMO())
                 {
                     // On appelle le form Fiche Ajout Composant
                     FrmFicheAddComponent FM = new FrmFicheAddComponent(DBIDMO);

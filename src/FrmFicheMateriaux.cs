@@ -123,7 +123,7 @@ namespace ValvoTo
             LBLData[0].Visible = TBData[0].Visible = false;
             TBData[indexActive].Visible = LBLData[indexActive].Visible = false;
 
-            this.Activated += FrmFicheClient_Activated;
+            this.Activated += FrmFicheMateriaux_Activated;
 
             DGVListObjComponents.CellClick += DGVListObjMateriaux_CellClick;
         }
@@ -173,7 +173,7 @@ namespace ValvoTo
             tb.Text = TransformToSQLCompatible.RemoveWrongChar(tb.Text);
         }
 
-        private void FrmFicheClient_Activated(object sender, EventArgs e)
+        private void FrmFicheMateriaux_Activated(object sender, EventArgs e)
         {
             refreshView();
         }
@@ -418,7 +418,7 @@ namespace ValvoTo
             }
         }
 
-        private void FrmFicheClient_Load(object sender, EventArgs e)
+        private void FrmFicheMateriaux_Load(object sender, EventArgs e)
         {
             refreshView();
         }

@@ -281,13 +281,13 @@ namespace ValvoTo
         {
         }
 
-        private void FnSaveClient()
+        private void FnSave()
         {
         }
 
         private void TSBSave_Click(object sender, EventArgs e)
         {
-            FnSaveClient();
+            FnSave();
         }
 
         private void TSBDelete_Click(object sender, EventArgs e)

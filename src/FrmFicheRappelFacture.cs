@@ -240,7 +240,7 @@ namespace ValvoTo
 
         }
 
-        private void FnSaveClient()
+        private void FnSave()
         {
             if (DBIDClient == "") return;
 
@@ -248,7 +248,7 @@ namespace ValvoTo
 
         private void TSBSave_Click(object sender, EventArgs e)
         {
-            FnSaveClient();
+            FnSave();
         }
 
         private void TSBDelete_Click(object sender, EventArgs e)

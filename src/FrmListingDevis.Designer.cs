@@ -321,7 +321,7 @@ namespace ValvoTo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Listing Devis";
-            this.Load += new System.EventHandler(this.FrmListingClients_Load);
+            this.Load += new System.EventHandler(this.FrmListingDevis_Load);
             this.PanelBack.ResumeLayout(false);
             this.SPLITCont.Panel1.ResumeLayout(false);
             this.SPLITCont.Panel1.PerformLayout();

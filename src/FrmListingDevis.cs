@@ -93,7 +93,7 @@ namespace ValvoTo
         }
 
 
-        private void FrmListingClients_Activated(object sender, EventArgs e)
+        private void FrmListingDevis_Activated(object sender, EventArgs e)
         {
             refreshView();
         }
@@ -335,10 +335,10 @@ namespace ValvoTo
         }
 
 
-        private void FrmListingClients_Load(object sender, EventArgs e)
+        private void FrmListingDevis_Load(object sender, EventArgs e)
         {
             FnQueryDefaultListingEnCoursOrPretNotRefusedOrAcceptedDevis();
-            this.Activated += new EventHandler(FrmListingClients_Activated);
+            this.Activated += new EventHandler(FrmListingDevis_Activated);
         }
 
         private int indexFactureApercu;

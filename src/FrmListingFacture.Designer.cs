@@ -291,7 +291,7 @@ namespace ValvoTo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Listing Factures";
-            this.Load += new System.EventHandler(this.FrmListingClients_Load);
+            this.Load += new System.EventHandler(this.FrmListingFacture_Load);
             this.PanelBack.ResumeLayout(false);
             this.SPLITCont.Panel1.ResumeLayout(false);
             this.SPLITCont.Panel1.PerformLayout();

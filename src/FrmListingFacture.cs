@@ -31,7 +31,7 @@ namespace ValvoTo
 
             
             DGVListObj.CellClick += new DataGridViewCellEventHandler(DGVListObj_CellClick);
-            Activated += FrmListingClients_Activated;
+            Activated += FrmListingFacture_Activated;
         }
 
         private void FnInitializeSearchPanel()
@@ -122,7 +122,7 @@ namespace ValvoTo
             }
         }
 
-        void FrmListingClients_Activated(object sender, EventArgs e)
+        void FrmListingFacture_Activated(object sender, EventArgs e)
         {
             refreshView();
         }
@@ -299,7 +299,7 @@ namespace ValvoTo
             FnFillDataGridView(xmlResult);
         }
 
-        private void FrmListingClients_Load(object sender, EventArgs e)
+        private void FrmListingFacture_Load(object sender, EventArgs e)
         {
             FnQueryDefaultListingFactures();
 

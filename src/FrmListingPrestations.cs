@@ -189,13 +189,13 @@ namespace ValvoTo
         {
         }
 
-        private void FnSaveClient()
+        private void FnSave()
         {
         }
 
         private void TSBSave_Click(object sender, EventArgs e)
         {
-            this.FnSaveClient();
+            this.FnSave();
         }
 
         private void TSBDelete_Click(object sender, EventArgs e)
