@@ -415,8 +415,8 @@ namespace ValvoTo
 					OuvertureMgr.FnOuvrir(coordonées);
 				} else {  
 
-					FrmFicheAdresseChantier FrmInvoiceCb = new FrmFicheAdresseChantier(IDAHC,DBIDClient);
-					FrmInvoiceCb.ShowDialog();
+					FrmFicheAdresseChantier fiche = new FrmFicheAdresseChantier(IDAHC,DBIDClient);
+					fiche.ShowDialog();
 				} // END ELSE
 			} // END IF
 
@@ -427,8 +427,8 @@ namespace ValvoTo
 			if (e.RowIndex >= 0) {
 
 				string IDDevis = DGVListObjDevis.Rows[e.RowIndex].Cells[0].Value.ToString();
-				FrmFicheDevis FrmInvoiceCb = new FrmFicheDevis(DBIDClient,IDDevis);
-				FrmInvoiceCb.ShowDialog();
+				FrmFicheDevis fiche = new FrmFicheDevis(DBIDClient,IDDevis);
+				fiche.ShowDialog();
 			} // END IF
 
 		} // DGVListObjDevis_CellClick METHOD
@@ -445,13 +445,13 @@ namespace ValvoTo
 				if(DevisNumero.Length> 0 && DevisNumero.Substring(0, 1)=="D")
 				{
 
-					FrmFicheFacture FrmInvoiceCb = new FrmFicheFacture(DBIDClient,IDDevis,IDFact, true);
-					FrmInvoiceCb.ShowDialog();
+					FrmFicheFacture fiche = new FrmFicheFacture(DBIDClient,IDDevis,IDFact, true);
+					fiche.ShowDialog();
 				}
 				else if(DevisNumero.Length> 0)
 				{
-					FrmFicheFactureWithoutDevis FrmInvoiceCb = new FrmFicheFactureWithoutDevis(DBIDClient,IDDevis,IDFact,true);
-					FrmInvoiceCb.ShowDialog();
+					FrmFicheFactureWithoutDevis fiche = new FrmFicheFactureWithoutDevis(DBIDClient,IDDevis,IDFact,true);
+					fiche.ShowDialog();
 				}
 
 			} // END IF
@@ -787,8 +787,8 @@ namespace ValvoTo
 		private void TSBPrint_Click(object sender, EventArgs e) {
 
 			string Result = FnGenerateListingFiche ();
-			FrmListing FrmInvoiceCb = new FrmListing (Result, false);
-			FrmInvoiceCb.ShowDialog ();
+			FrmListing fiche = new FrmListing (Result, false);
+			fiche.ShowDialog ();
 
 		} // END TSBPrint_Click EVENT
 
@@ -863,8 +863,8 @@ namespace ValvoTo
 				return;
 			} // END IF
 
-			FrmFicheDevis FrmInvoiceCb = new FrmFicheDevis(DBIDClient,"");
-			FrmInvoiceCb.ShowDialog();
+			FrmFicheDevis fiche = new FrmFicheDevis(DBIDClient,"");
+			fiche.ShowDialog();
 		} // END BTAddDevis_Click EVENT
 
 
@@ -875,8 +875,8 @@ namespace ValvoTo
 				return;
 			} // END IF
 
-			FrmFicheFacture FrmInvoiceCb = new FrmFicheFacture(DBIDClient,"","",true);
-			FrmInvoiceCb.ShowDialog();
+			FrmFicheFacture fiche = new FrmFicheFacture(DBIDClient,"","",true);
+			fiche.ShowDialog();
 		} // END BTAddFacture_Click METHOD
 
 		private void TSBCancel_Click(object sender, EventArgs e) {
@@ -889,8 +889,8 @@ namespace ValvoTo
 			} // END IF
 
 			FnSaveClient(false);
-			FrmFicheAdresseChantier FrmInvoiceCb = new FrmFicheAdresseChantier ("", DBIDClient);
-			FrmInvoiceCb.ShowDialog ();
+			FrmFicheAdresseChantier fiche = new FrmFicheAdresseChantier ("", DBIDClient);
+			fiche.ShowDialog ();
 		} // END BTAddAdrChantier_Click EVENT
 
 
@@ -913,8 +913,8 @@ namespace ValvoTo
 				return;
 			} // END IF
 
-			FrmFicheFactureWithoutDevis FrmInvoiceCb = new FrmFicheFactureWithoutDevis(DBIDClient,"","",true);
-			FrmInvoiceCb.ShowDialog();
+			FrmFicheFactureWithoutDevis fiche = new FrmFicheFactureWithoutDevis(DBIDClient,"","",true);
+			fiche.ShowDialog();
 		}
 
 

@@ -109,9 +109,9 @@ namespace ValvoTo
 
             if (DBIDMO != "" && DBIDMO != "CLEAR")
             {
-                string Client = SQLQuery.FnExecSelectQuery("SELECT * FROM MAINOEUVRE WHERE ID='" + DBIDMO + "' AND MAINOEUVRE.Active='1' ;", 0);
+                string MainOeuvre = SQLQuery.FnExecSelectQuery("SELECT * FROM MAINOEUVRE WHERE ID='" + DBIDMO + "' AND MAINOEUVRE.Active='1' ;", 0);
 
-                int nbchamp = (Client.Length - Client.Replace("|", "").Length) / "|".Length;            
+                int nbchamp = (MainOeuvre.Length - MainOeuvre.Replace("|", "").Length) / "|".Length;            
 
                 for (int i = 0; i < nbchamp; i++)
                 {
@@ -121,7 +121,7 @@ namespace ValvoTo
                         // Cas ComboBox Type Unité
                         try
                         {
-                            string iddumo = Client.Split('|')[i];
+                            string iddumo = MainOeuvre.Split('|')[i];
                             int DBValue = 0;
                             foreach (myCBItem item in CBData[indexIDTypeUnite].Items)
                             {
@@ -136,10 +136,10 @@ namespace ValvoTo
                         }
                     }
                     else if (i == indexPrixUnitaire)
-                        NumPrix.Value = decimal.Parse(Client.Split('|')[i].Replace('.', ','));
+                        NumPrix.Value = decimal.Parse(MainOeuvre.Split('|')[i].Replace('.', ','));
 
                     else
-                        TBData[i].Text = Client.Split('|')[i];
+                        TBData[i].Text = MainOeuvre.Split('|')[i];
                 }
             }
             if (DBIDMO == "CLEAR")

@@ -154,15 +154,15 @@ namespace ValvoTo
                 string idPresta = this.DGVListObj.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (this.current_Type_listing == _TYPE_MATERIAUX)
                 {
-                    FrmFicheMateriaux FClient = new FrmFicheMateriaux(idPresta);
-                    FClient.ShowDialog();
+                    FrmFicheMateriaux FMat = new FrmFicheMateriaux(idPresta);
+                    FMat.ShowDialog();
                     return;
 
                 }
                 else if (this.current_Type_listing == _TYPE_MAINDOEUVRE)
                 {
-                    FrmFicheMO FMat = new FrmFicheMO(idPresta);
-                    FMat.ShowDialog();
+                    FrmFicheMO FMO = new FrmFicheMO(idPresta);
+                    FMO.ShowDialog();
                     return;
                 }
                 else if (this.current_Type_listing == _TYPE_LOCATION)
@@ -286,8 +286,8 @@ namespace ValvoTo
 
         private void BTAddMO_Click(object sender, EventArgs e)
         {
-            FrmFicheMO FMat = new FrmFicheMO("");
-            FMat.ShowDialog();
+            FrmFicheMO FMO = new FrmFicheMO("");
+            FMO.ShowDialog();
         }
 
         private void locationsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -309,8 +309,8 @@ namespace ValvoTo
 
         private void ajouterMainDoeuvreToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmFicheMO FMat = new FrmFicheMO("");
-            FMat.ShowDialog();
+            FrmFicheMO FMO = new FrmFicheMO("");
+            FMO.ShowDialog();
         }
 
         private void ajouterLocationToolStripMenuItem_Click(object sender, EventArgs e)
