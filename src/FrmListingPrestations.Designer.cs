@@ -33,7 +33,7 @@ namespace ValvoTo
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.TSBTypeListing = new System.Windows.Forms.ToolStripDropDownButton();
             this.BTMat = new System.Windows.Forms.ToolStripMenuItem();
-            this.rappelsEnvoyésToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainDoeuvreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.locationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.TSBClose = new System.Windows.Forms.ToolStripButton();
@@ -117,7 +117,7 @@ namespace ValvoTo
             this.BTAddMat.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.BTAddMat.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
             this.BTAddMat.Visible = false;
-            this.BTAddMat.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.BTAddMat.Click += new System.EventHandler(this.BTAddMat_Click);
             // 
             // TSBAdd
             // 
@@ -187,7 +187,7 @@ namespace ValvoTo
             // 
             this.TSBTypeListing.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.BTMat,
-            this.rappelsEnvoyésToolStripMenuItem,
+            this.mainDoeuvreToolStripMenuItem,
             this.locationsToolStripMenuItem});
             this.TSBTypeListing.Image = ((System.Drawing.Image)(resources.GetObject("TSBTypeListing.Image")));
             this.TSBTypeListing.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -202,14 +202,14 @@ namespace ValvoTo
             this.BTMat.Name = "BTMat";
             this.BTMat.Size = new System.Drawing.Size(155, 22);
             this.BTMat.Text = "Matériaux";
-            this.BTMat.Click += new System.EventHandler(this.rappelActifsNonEnvoyésToolStripMenuItem_Click);
+            this.BTMat.Click += new System.EventHandler(this.BTMat_Click);
             // 
-            // rappelsEnvoyésToolStripMenuItem
+            // mainDoeuvreToolStripMenuItem
             // 
-            this.rappelsEnvoyésToolStripMenuItem.Name = "rappelsEnvoyésToolStripMenuItem";
-            this.rappelsEnvoyésToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
-            this.rappelsEnvoyésToolStripMenuItem.Text = "Main d'oeuvre";
-            this.rappelsEnvoyésToolStripMenuItem.Click += new System.EventHandler(this.rappelsEnvoyésToolStripMenuItem_Click);
+            this.mainDoeuvreToolStripMenuItem.Name = "mainDoeuvreToolStripMenuItem";
+            this.mainDoeuvreToolStripMenuItem.Size = new System.Drawing.Size(155, 22);
+            this.mainDoeuvreToolStripMenuItem.Text = "Main d'oeuvre";
+            this.mainDoeuvreToolStripMenuItem.Click += new System.EventHandler(this.rappelsEnvoyésToolStripMenuItem_Click);
             // 
             // locationsToolStripMenuItem
             // 
@@ -302,7 +302,7 @@ namespace ValvoTo
         private System.Windows.Forms.DataGridView DGVListObj;
         private System.Windows.Forms.ToolStripDropDownButton TSBTypeListing;
         private System.Windows.Forms.ToolStripMenuItem BTMat;
-        private System.Windows.Forms.ToolStripMenuItem rappelsEnvoyésToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainDoeuvreToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton BTAddMat;
         private System.Windows.Forms.ToolStripButton BTAddMO;

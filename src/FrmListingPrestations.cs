@@ -268,7 +268,7 @@ namespace ValvoTo
 
         }
 
-        private void rappelActifsNonEnvoyésToolStripMenuItem_Click(object sender, EventArgs e)
+        private void BTMat_Click(object sender, EventArgs e)
         {
             this.refreshView(_TYPE_MATERIAUX,_SEARCH_STRING);
         }
@@ -278,7 +278,7 @@ namespace ValvoTo
             this.refreshView(_TYPE_MAINDOEUVRE,_SEARCH_STRING);
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void BTAddMat_Click(object sender, EventArgs e)
         {
             FrmFicheMateriaux FMat = new FrmFicheMateriaux("");
             FMat.ShowDialog();

@@ -279,7 +279,7 @@ namespace ValvoTo.Tests
                         DataGridView grille = Controle<DataGridView>(l, "DGVListObj");
                         outils.Items["TSBSearch"].Text = marque;
                         materiaux = Lignes(grille);
-                        Menu(outils, "rappelsEnvoyésToolStripMenuItem").PerformClick();
+                        Menu(outils, "mainDoeuvreToolStripMenuItem").PerformClick();
                         mainOeuvre = Lignes(grille);
                         Menu(outils, "locationsToolStripMenuItem").PerformClick();
                         locations = Lignes(grille);
