@@ -338,7 +338,7 @@ namespace ValvoTo
                 // The text passed through RemoveWrongChar is kept for later refreshes and used by
                 // this query.
                 _SEARCH_STRING = TransformToSQLCompatible.RemoveWrongChar(TSBSearch.Text);
-                this.refreshView(current_Type_listing, TransformToSQLCompatible.RemoveWrongChar(TSBSearch.Text));
+                this.refreshView(current_Type_listing, _SEARCH_STRING);
 
             }
             else if (TSBSearch.TextLength == 0)//reset
