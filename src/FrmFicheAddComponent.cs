@@ -168,7 +168,7 @@ namespace ValvoTo
                         string curIdMatFils = DGVListObjComponents.Rows[e.RowIndex].Cells[0].Value.ToString();
 
                         // ID is sent as NULL so the database assigns it.
-                        bool Successfull = SQLQuery.FnExecInsertQuery("INSERT INTO `MATERIAUX_COMPOSANT` (`ID`, `IDMatParent`, `IDMatFils`, `Pourcentage`) VALUES (NULL, '" + FnEscapeSql(DBIDMateriauxParent) + "', '" + FnEscapeSql(curIdMatFils) + "', '" + NumPercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'); ");
+                        bool Successfull = SQLQuery.FnExecInsertQuery("INSERT INTO `MATERIAUX_COMPOSANT` (`ID`, `IDMatParent`, `IDMatFils`, `Pourcentage`) VALUES (NULL, '" + FnEscapeSql(DBIDMateriauxParent) + "', '" + FnEscapeSql(curIdMatFils) + "', '" + NumPercentage.FromNumUpDownToSQLFormat() + "'); ");
                         if (Successfull)
                         {
                             MessageBox.Show("Composant ajouté");
