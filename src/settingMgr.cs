@@ -24,10 +24,10 @@ namespace ValvoTo
         /** Variable static du URL checker update */
         private static string updateURL = "http://dradevia.brilatro.example/exec/ValvoTo.exe";
 
-        /** Variable static du FTP user */
-        private static string ftpUser = "<FTP_USER>";
-        /** Variable static du FTP pwd */
-        private static string ftpPwd = "<FTP_PASSWORD>";
+        /** Variable static du FTP user, lu dans le réglage VALVOTO_FTP_USER de l'environnement */
+        private static string ftpUser = Environment.GetEnvironmentVariable("VALVOTO_FTP_USER");
+        /** Variable static du FTP pwd, lu dans le réglage VALVOTO_FTP_PWD de l'environnement */
+        private static string ftpPwd = Environment.GetEnvironmentVariable("VALVOTO_FTP_PWD");
 
         private static string webURLCondGenerales = "www.DRADEVIA.example/conditions_generales";
 
@@ -223,9 +223,7 @@ namespace ValvoTo
             }
             else
             {
-                string firstChunck = "<FTP_PWD_PREFIX>";
-                string urlChunck = httpPath.Split('/')[2];
-                return (firstChunck + urlChunck.Split('.')[0].ToLower() + "<FTP_PWD_SUFFIX>");
+                return ftpPwd;
             }
         }
 

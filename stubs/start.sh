@@ -19,6 +19,8 @@ for _ in $(seq 50); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" &
 if ! lpstat -p PDF >/dev/null 2>&1; then
   lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF
 fi
+# Le mot de passe FTP, que le programme et le remplaçant du FTP lisent tous deux dans ce réglage
+export VALVOTO_FTP_PWD="${VALVOTO_FTP_PWD:-<FTP_PWD_PREFIX>essai<FTP_PWD_SUFFIX>}"
 bash "$top/stubs/server/start.sh" && bash "$top/stubs/ftp/start.sh" && bash "$top/stubs/smtp/start.sh" || return 1
 for p in /tmp/valvoto-*.pid; do
   [ -f "$p" ] || continue

@@ -4,6 +4,8 @@
 set -u
 cd "$(dirname "$0")/.."
 dotnet build tests/ValvoTo.Tests/ValvoTo.Tests.csproj -v q -nologo -clp:NoSummary || exit 1
+# Un mot de passe FTP à part : le test du dépôt FTP échoue si le programme ne lit pas ce réglage
+export VALVOTO_FTP_PWD=mot-de-passe-des-tests
 VALVOTO_DB_NEUVE=1 . stubs/start.sh || exit 1
 trap valvoto_stop EXIT
 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
