@@ -635,22 +635,21 @@ namespace ValvoTo
             sumTVA = FormatMgr.FnRoundNumber(sumTVA);
             sumHTVA = FormatMgr.FnRoundNumber(sumHTVA);
 
-            // Each rounded per-rate sum is raised to the quote-level amount whenever that amount
-            // is larger, so a sum is never below MontantDevisTVAC, MontantDevisTVA or
-            // MontantDevisHTVA.
-            if (MontantDevisTVAC > sumTVAC)
+            // Each quote-level amount is raised to the rounded per-rate sum whenever that sum is
+            // larger, so MontantDevisTVAC, MontantDevisTVA and MontantDevisHTVA are never below it.
+            if (sumTVAC > MontantDevisTVAC)
             {
-                sumTVAC = MontantDevisTVAC;
+                MontantDevisTVAC = sumTVAC;
             }
 
-            if (MontantDevisTVA > sumTVA)
+            if (sumTVA > MontantDevisTVA)
             {
-                sumTVA = MontantDevisTVA;
+                MontantDevisTVA = sumTVA;
             }
 
-            if (MontantDevisHTVA > sumHTVA)
+            if (sumHTVA > MontantDevisHTVA)
             {
-                sumHTVA = MontantDevisHTVA;
+                MontantDevisHTVA = sumHTVA;
             }
 
             if (isReducFastAcceptedValid)
@@ -735,11 +734,7 @@ namespace ValvoTo
 
 
 
-                // sumTVAC and sumHTVA hold whatever the last
-                // getGeneralFactureInfoTotauxPerTVAWithReduc call left (zero on a new Devis), so
-                // that method must run before this one for the TVA and amount-due cells to carry
-                // values.
-                result = result + " :" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA) + "€:" + FormatMgr.FnFormatNumber(reducGlobale) + "%:" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA - reducValue) + "€:" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA * (100 - reducGlobale) / 100) + "€:" + tvapcent + ":" + FormatMgr.FnFormatNumber((this.sumTVAC - this.sumHTVA) * (100 - reducGlobale) / 100) + "€:" + FormatMgr.FnFormatNumber(this.sumTVAC * (100 - reducGlobale) / 100) + "€:|";
+                result = result + " :" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA) + "€:" + FormatMgr.FnFormatNumber(reducGlobale) + "%:" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA - reducValue) + "€:" + FormatMgr.FnFormatNumber(this.MontantDevisHTVA * (100 - reducGlobale) / 100) + "€:" + tvapcent + ":" + FormatMgr.FnFormatNumber((this.MontantDevisTVAC - this.MontantDevisHTVA) * (100 - reducGlobale) / 100) + "€:" + FormatMgr.FnFormatNumber(this.MontantDevisTVAC * (100 - reducGlobale) / 100) + "€:|";
             }
             else// sinon pareil qu'avant 
             {

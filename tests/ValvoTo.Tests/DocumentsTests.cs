@@ -28,18 +28,19 @@ namespace ValvoTo.Tests
                 "@n", "Dupont" + marque);
         }
 
-        /** Un devis de 220 € HTVA (266,20 € TVAC) : un poste avec 2 x 50 € de carrelage et 3 h x 40 € de pose, à 21 % */
-        private static long NouveauDevis(long client, int prixVisible = 1)
+        /** Un devis de 220 € HTVA (266,20 € TVAC) : un poste avec 2 x 50 € de carrelage et 3 h x 40 € de pose, à 21 % (la pose à tvaPose %) */
+        private static long NouveauDevis(long client, int prixVisible = 1, int tvaPose = 21, int reduction = 0)
         {
-            long devis = Base.Exec("INSERT INTO DEVIS (IDClient, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast) " +
-                "VALUES (@c, @num, '2024-03-01', '2024-04-01', 21, '', 220, 266.20, '', '2024-03-01')", "@c", client, "@num", "D-" + marque);
+            long devis = Base.Exec("INSERT INTO DEVIS (IDClient, NumeroDevis, DateDebutValidite, DateFinValidite, RegimeTVA, TexteLibre, MontantHTVA, MontantTVAC, ReferenceClient, DateForReducFast, NumPCReducGlobale) " +
+                "VALUES (@c, @num, '2024-03-01', '2024-04-01', 21, '', 220, @tvac, '', '2024-03-01', @r)", "@c", client, "@num", "D-" + marque,
+                "@tvac", 121m + 120m * (100 + tvaPose) / 100, "@r", reduction);
             long poste = Base.Exec("INSERT INTO DEVIS_POSTE (IDDevis, Libelle, DescriptionDevis, PosteOptionOrdre) VALUES (@d, 'Poste salle de bains', '', 1)", "@d", devis);
             long mat = Base.Exec("INSERT INTO MATERIAUX (Libelle, IDTypeUnite, PrixVente, Marque, Description) VALUES ('Carrelage gris', 1, 50, '', '')");
             long unite = Base.Exec("INSERT INTO TYPE_UNITE_MAINOEUVRE (Libelle) VALUES ('heure')");
             long mo = Base.Exec("INSERT INTO MAINOEUVRE (Libelle, IDTypeUnite, PrixUnitaire) VALUES ('Pose carrelage', @u, 40)", "@u", unite);
             Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MAT (IDMateriaux, IDPoste, Nombre, PrixVente, TVA, PrestationOrdre) VALUES (@m, @p, 2, 50, 21, 1)", "@m", mat, "@p", poste);
-            Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MO (IDMO, IDPoste, Nombre, PrixVente, TVA, PrixVisibleDevis, PrestationOrdre) VALUES (@m, @p, 3, 40, 21, @v, 2)",
-                "@m", mo, "@p", poste, "@v", prixVisible);
+            Base.Exec("INSERT INTO DEVIS_POSTE_PREST_MO (IDMO, IDPoste, Nombre, PrixVente, TVA, PrixVisibleDevis, PrestationOrdre) VALUES (@m, @p, 3, 40, @t, @v, 2)",
+                "@m", mo, "@p", poste, "@t", tvaPose, "@v", prixVisible);
             return devis;
         }
 
@@ -60,6 +61,13 @@ namespace ValvoTo.Tests
             Assert.Contains("Pose carrelage", texte);
             Assert.Contains("Total HTVA: 220", texte);
             Assert.Contains("266,20€", texte);
+
+            // Deux taux et 10 % de réduction : chaque ligne par taux garde ses montants, le total reprend le devis
+            texte = Base.TexteDocx(docxMgr.generateDocxForDevis(DevisGenerator.getDevis(NouveauDevis(NouveauClient(), 1, 6, 10).ToString()), false, false));
+            Assert.Contains("21%\n100€\n10%\n90€\n18,90€", texte);
+            Assert.Contains("6%\n120€\n10%\n108€\n6,48€", texte);
+            Assert.Contains("Montant TVA\n25,38€", texte);
+            Assert.Contains("A payer\n223,38€", texte);
         }
 
         [Fact]
