@@ -175,6 +175,7 @@ namespace ValvoTo
 
         private void FrmFicheMateriaux_Activated(object sender, EventArgs e)
         {
+            this.Activated -= FrmFicheMateriaux_Activated;
             refreshView();
         }
 
@@ -414,6 +415,7 @@ namespace ValvoTo
                     string IDMateriaux = this.DGVListObjComponents.Rows[e.RowIndex].Cells[0].Value.ToString();
                     FrmFicheMateriaux formFicheMateriaux = new FrmFicheMateriaux(IDMateriaux);
                     formFicheMateriaux.ShowDialog();
+                    refreshView();
                 }
             }
         }
@@ -686,6 +688,7 @@ namespace ValvoTo
                 FrmFicheAddComponent formateriaux = new FrmFicheAddComponent(DBIDMateriaux);
                 formateriaux.ShowDialog();
             }
+            refreshView();
         }
 
         private void BTAddFacture_Click(object sender, EventArgs e)

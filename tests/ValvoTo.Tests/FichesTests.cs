@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -321,6 +322,13 @@ namespace ValvoTo.Tests
                                 DataGridView grille = Controle<DataGridView>(c, "DGVListObjComponents");
                                 CliquerCellule(grille, grille.Columns["btn"].Index, 0);
                             });
+                            Assert.Contains("Sable " + marque + " fin", string.Join("\n", Lignes(Controle<DataGridView>(m, "DGVListObjComponents"))));
+                            // Une saisie pas encore enregistrée reste quand la fiche, déjà active, le redevient
+                            MethodInfo activer = typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance);
+                            activer.Invoke(m, new object[] { EventArgs.Empty });
+                            Case(m, 2).Text = "Mortier " + marque + " modifié";
+                            activer.Invoke(m, new object[] { EventArgs.Empty });
+                            Assert.Equal("Mortier " + marque + " modifié", Case(m, 2).Text);
                         }));
             }
             finally
