@@ -18,7 +18,7 @@ namespace ValvoTo
         private int typeRappel;
 
         /// <summary>
-        /// Sets typeRappel to 1, so printing also generates a letter document.
+        /// Sets typeRappel to 1.
         /// </summary>
         public FrmCourrierDevis(string idDevisListing, bool showWindow)
         {
@@ -165,12 +165,7 @@ namespace ValvoTo
                         String email = ret.Split('|')[4];
                         String pieceJointe = ((myCheckBox) c).filePath;
 
-                        if (this.typeRappel != 0)
-                        {
-                            docxMgr.generateDocx("", replace, true, true, false);
-                        }
-                        // Runs for every checked row, including typeRappel 0, where no letter
-                        // document is generated.
+                        docxMgr.generateDocx("", replace, true, true, false);
                         string qsDevis = "UPDATE `DEVIS` SET `DateRappelCourrier` = '" + DateTime.Today.ToString("yyyy-MM-dd") + "' WHERE `DEVIS`.`ID` = '" + EscapeSql(((myCheckBox)c).ID) + "';";
                         SQLQuery.FnExecUpdateQuery(qsDevis);
 

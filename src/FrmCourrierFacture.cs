@@ -175,12 +175,7 @@ namespace ValvoTo
                         String email = ret.Split('|')[4];
                         String pieceJointe = ((myCheckBox) c).filePath;
 
-                        if (this.typeRappel != 0)
-                        {
-                            docxMgr.generateDocx("", replace, true, true, false);
-                        }
-                        // Runs for every checked row, including typeRappel 0, where no letter
-                        // document is generated.
+                        docxMgr.generateDocx("", replace, true, true, false);
                         string qsFacture = "UPDATE `FACTURE` SET `DateRappelCourrier` = '" + DateTime.Today.ToString("yyyy-MM-dd") + "' WHERE `FACTURE`.`ID` = '" + EscapeSql(((myCheckBox)c).ID) + "';";
                         SQLQuery.FnExecUpdateQuery(qsFacture);
 

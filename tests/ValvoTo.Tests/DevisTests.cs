@@ -183,6 +183,13 @@ namespace ValvoTo.Tests
                 .Select(Base.TexteDocx).Single(t => t.Contains("D-" + marque));
             Assert.Contains("M. Jean Du" + marque + "pont", lettre);
             Assert.Contains("notre devis n° D-" + marque + "-1 du " + DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy") + ", valable jusqu'au " + DateTime.Today.AddDays(20).ToString("dd/MM/yyyy"), lettre);
+
+            // Au type 0, le courrier est imprimé de même
+            using (new Messages())
+            using (new Utilisateur().Dans<FrmCourrierDevis>(c => { Cliquer(c, "TSBSend"); c.Close(); }))
+                new FrmCourrierDevis(devis + ";", 0, true).ShowDialog();
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(Path.GetTempPath(), "ValvoTo", "data", "temp"), "document_*.docx")
+                .Select(Base.TexteDocx).Count(t => t.Contains("D-" + marque)));
         }
 
         [Fact]

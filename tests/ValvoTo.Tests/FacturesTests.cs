@@ -263,6 +263,15 @@ namespace ValvoTo.Tests
             // Le courrier de rappel, puis la facture, ouverts dans Word pour l'impression
             Assert.Contains("notre facture n° " + numero + " du " + DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), Base.TexteDocx(word.Single(o => o.Contains("document_"))));
             Assert.Contains("Poste cuisine", Base.TexteDocx(word.Single(o => o.Contains("facture_" + numero + "_"))));
+
+            // Au type 0, le courrier imprimé porte le texte donné
+            word = Ouverts("VALVOTO_WINWORD_LOG", () =>
+            {
+                using (new Messages())
+                using (new Utilisateur().Dans<FrmCourrierFacture>(f => { Cliquer(f, "TSBSend"); f.Close(); }))
+                    new FrmCourrierFacture(facture + ";", 0, true, "Rappel", "Texte donné pour la facture #NUMERO_FACTURE#").ShowDialog();
+            });
+            Assert.Contains("Texte donné pour la facture " + numero, Base.TexteDocx(word.Last(o => o.Contains("document_"))));
         }
 
         [Fact]
