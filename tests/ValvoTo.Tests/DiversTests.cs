@@ -390,9 +390,11 @@ namespace ValvoTo.Tests
                 // La fenêtre de connexion, puis Alt+F4 (fermeture par le gestionnaire de fenêtres)
                 string login = "";
                 for (int i = 0; i < 120 && login == ""; i++, Thread.Sleep(500))
-                    login = Xdotool("search --onlyvisible --name ^Connexion$").Split('\n')[0].Trim();
+                    login = Xdotool("search --onlyvisible --pid " + programme.Id + " --name ^Connexion$").Split('\n')[0].Trim();
                 Assert.NotEqual("", login);
-                Xdotool("windowactivate --sync " + login + " key --clearmodifiers alt+F4");
+                // Redonné tant que la fenêtre reste là : une touche envoyée pendant qu'elle s'affiche peut se perdre
+                for (int i = 0; i < 10 && !programme.WaitForExit(3000); i++)
+                    Xdotool("windowactivate --sync " + login + " key --clearmodifiers alt+F4");
                 Assert.True(programme.WaitForExit(30000), "Le programme ne s'est pas terminé");
                 Assert.Equal(0, programme.ExitCode);
             }
