@@ -217,14 +217,7 @@ namespace ValvoTo
          *  @return type de string */
         internal static string getFTPPwd()
         {
-            if (httpPath.Contains("dradevia"))
-            {
-                return ftpPwd;
-            }
-            else
-            {
-                return ftpPwd;
-            }
+            return ftpPwd;
         }
 
         /** Retourne si on est en mode Dradevia
