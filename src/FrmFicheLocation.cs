@@ -130,7 +130,6 @@ namespace ValvoTo
 
             this.LBLData[0].Visible = this.TBData[0].Visible = false;
             this.TBData[indexActive].Visible = this.LBLData[indexActive].Visible = false;
-            this.Activated += new EventHandler(FrmFicheLocation_Activated);
         }
 
         #endregion Constructeurs
@@ -149,12 +148,6 @@ namespace ValvoTo
         private void TBData_Leave(object sender, EventArgs e)
         {
             ((myTextBox)sender).Text = TransformToSQLCompatible.RemoveWrongChar(((myTextBox)sender).Text);
-        }
-
-        private void FrmFicheLocation_Activated(object sender, EventArgs e)
-        {
-            this.Activated -= new EventHandler(FrmFicheLocation_Activated);
-            refreshView();
         }
 
         private void refreshView()

@@ -123,8 +123,6 @@ namespace ValvoTo
             LBLData[0].Visible = TBData[0].Visible = false;
             TBData[indexActive].Visible = LBLData[indexActive].Visible = false;
 
-            this.Activated += FrmFicheMateriaux_Activated;
-
             DGVListObjComponents.CellClick += DGVListObjMateriaux_CellClick;
         }
 
@@ -171,12 +169,6 @@ namespace ValvoTo
         {
             myTextBox tb = (myTextBox)sender;
             tb.Text = TransformToSQLCompatible.RemoveWrongChar(tb.Text);
-        }
-
-        private void FrmFicheMateriaux_Activated(object sender, EventArgs e)
-        {
-            this.Activated -= FrmFicheMateriaux_Activated;
-            refreshView();
         }
 
         private void refreshView()
